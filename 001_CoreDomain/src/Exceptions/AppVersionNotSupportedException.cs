@@ -1,0 +1,15 @@
+using System;
+
+namespace Core.Domain.Exceptions
+{
+    /// <summary>
+    /// Raised with no message; the type alone signals the condition.
+    /// </summary>
+    public class AppVersionNotSupportedException : Exception
+    {
+        public AppVersionNotSupportedException()
+        {
+
+        }
+    }
+}

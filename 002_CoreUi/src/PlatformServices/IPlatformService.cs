@@ -1,0 +1,19 @@
+namespace Core.Ui.PlatformServices
+{
+    using System.Threading.Tasks;
+
+	/// <summary>
+	/// Device features each platform supplies, such as screen wake, sharing and device identifiers.
+	/// </summary>
+	public interface IPlatformService
+    {
+        void KeepScreenOn();
+        void DisableKeepScreenOn();
+        void FacebookAppInvite(string appLink, string previewImage);
+        void FacebookShare(string contentLink);
+        Task<string> RetriveGoogleAdId();
+        string RetriveWebviewUserAgent();
+        string RetrieveDeviceCulture();
+		void Log(string msg);
+    }
+}

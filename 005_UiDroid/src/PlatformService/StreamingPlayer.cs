@@ -1,0 +1,79 @@
+using System;
+using System.Windows.Input;
+using Android.Content;
+using Core.Ui.PlatformServices;
+using Plugin.CurrentActivity;
+using Ui.Droid.Services;
+
+namespace Ui.Droid.PlatformService
+{
+    /// <summary>
+    /// Plays media in a bound background service and forwards errors and status changes through
+    /// commands.
+    /// </summary>
+    public class StreamingPlayer : IStreamingPlayer
+    {
+        private StreamingPlayerServiceConnection _svcConn;
+        private string _contentId;
+
+        public void StartMedia(string mediaUrl, string mimeType, string ua, string title, string contentId)
+        {
+            _contentId = contentId;
+            var castServiceIntent = new Intent(CrossCurrentActivity.Current.Activity, typeof(StreamingPlayerService));
+            castServiceIntent.PutExtra("url", mediaUrl);
+            castServiceIntent.PutExtra("mimeType", mimeType);
+            castServiceIntent.PutExtra("title", title);
+            castServiceIntent.PutExtra("userAgent", ua);
+
+            // The callback runs when the service reports a change. A non-empty InternalError
+            // raises SendError and then stops playback.
+            _svcConn = new StreamingPlayerServiceConnection(() =>
+            {
+                if (!string.IsNullOrEmpty(_svcConn.InternalError)){
+                    SendError?.Execute(_svcConn.PlaybackErrorCode);
+                    Stop();
+                } else
+                {
+                    SendStatusChanged?.Execute(null);
+                }
+            });
+            CrossCurrentActivity.Current.Activity.BindService(castServiceIntent, _svcConn, Bind.AutoCreate);
+        }
+
+        public void Stop()
+        {
+            try 
+            {
+                _svcConn?.Stop();
+                // The service is unbound only while connected, because unbinding a connection that
+                // is not bound throws.
+                if (_svcConn != null && _svcConn.IsConnected)
+                {
+                    CrossCurrentActivity.Current.Activity.UnbindService(_svcConn);
+                }
+                _svcConn = null;
+            } catch(Exception){}
+        }
+
+        public bool IsPlaying
+        {
+            get { return _svcConn?.IsPlaying ?? false; }
+        }
+
+        public bool IsBuffering
+        {
+            get { return _svcConn?.IsBuffering ?? false; }
+        }
+
+        public string ContentId
+        {
+            get
+            {
+                return _contentId;
+            }
+        }
+
+        public ICommand SendError { get; set; }
+        public ICommand SendStatusChanged { get; set; }
+    }
+}
