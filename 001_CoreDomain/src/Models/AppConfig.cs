@@ -23,6 +23,14 @@ namespace Core.Domain.Models
             ApiEndpoint = new Uri(DefaultApiEndpoint);
             ContentEndpoint = new Uri(DefaultContentEndpoint);
             IdServerEndpoint = new Uri("https://account.mediaapp.example");
+            // QUASABEX_SERVER_URL points all endpoints at one server, such as the API stand-in on
+            // this machine.
+            var serverUrl = Environment.GetEnvironmentVariable("QUASABEX_SERVER_URL");
+            if (!string.IsNullOrEmpty(serverUrl))
+            {
+                ApiEndpoint = ContentEndpoint = new Uri(serverUrl.TrimEnd('/') + "/v2");
+                IdServerEndpoint = new Uri(serverUrl);
+            }
             CastAppId = "CAST_APP_ID";
             ETag = "default_etag";
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Net.Http;
 using System.Threading.Tasks;
 using IdentityModel.Client;
@@ -27,7 +28,7 @@ namespace Core.Domain.Services
         private AppConfig _appConfig;
         private readonly HttpApiService _svcApi = new HttpApiService();
 
-        public IAppRepository AppRepository { set; get; }
+        public IAppConfRepository AppRepository { set; get; }
 
         public CatalogType CurrentCatalogType
         {
@@ -95,22 +96,24 @@ namespace Core.Domain.Services
                 providerName = "google";
             }
 
-            var tokenClient = new TokenClient(GetAppConfig().GetAbsoluteIdentityUrl("/connect/token"), 
-                                              clientId ?? AppConstants.AndroidAppClientId, 
-                                              AdnroidAppSec);
+            var tokenClient = new TokenClient(new HttpClient(), new TokenClientOptions
+                                              {
+                                                  Address = GetAppConfig().GetAbsoluteIdentityUrl("/connect/token"),
+                                                  ClientId = clientId ?? AppConstants.AndroidAppClientId,
+                                                  ClientSecret = AdnroidAppSec
+                                              });
 
-            var response = await tokenClient.RequestCustomGrantAsync("external_token",
-                                                                    null,
-                                                                    new
+            var response = await tokenClient.RequestTokenAsync("external_token",
+                                                                    new Dictionary<string, string>
                                                                     {
-                                                                        provider = providerName,
-                                                                        external_token = authToken,
-                                                                        device_model = deviceParameters.Platform,
-                                                                        device_id = deviceParameters.DeviceId,
-                                                                        installation_id = deviceParameters.AppcenterInstallId,
-                                                                        app_version_id = deviceParameters.AppVersioncode,
-                                                                        lat = deviceParameters.Lat,
-                                                                        lon = deviceParameters.Long
+                                                                        ["provider"] = providerName,
+                                                                        ["external_token"] = authToken,
+                                                                        ["device_model"] = deviceParameters.Platform,
+                                                                        ["device_id"] = deviceParameters.DeviceId,
+                                                                        ["installation_id"] = deviceParameters.AppcenterInstallId,
+                                                                        ["app_version_id"] = deviceParameters.AppVersioncode,
+                                                                        ["lat"] = deviceParameters.Lat,
+                                                                        ["lon"] = deviceParameters.Long
                                                                     } );
          
             if (response.IsError)
@@ -241,7 +244,7 @@ namespace Core.Domain.Services
             };
 
             var payload = JsonConvert.DeserializeAnonymousType(new JwtBuilder().Decode(keyValEntity.Value), anonProfile);
-            var expiryDateTime = EpochTimeExtensions.ToDateTimeFromEpoch(payload.exp);
+            var expiryDateTime = DateTimeOffset.FromUnixTimeSeconds(payload.exp).UtcDateTime;
             return expiryDateTime < DateTime.UtcNow;
         }
 
@@ -258,9 +261,12 @@ namespace Core.Domain.Services
         /// <inheritdoc />
         public async Task<SigninResult> RefreshToken(string refreshToken)
         {
-            var tokenClient = new TokenClient(GetAppConfig().GetAbsoluteIdentityUrl("/connect/token"),
-                                              AppConstants.AndroidAppClientId,
-                                              AdnroidAppSec);
+            var tokenClient = new TokenClient(new HttpClient(), new TokenClientOptions
+                                              {
+                                                  Address = GetAppConfig().GetAbsoluteIdentityUrl("/connect/token"),
+                                                  ClientId = AppConstants.AndroidAppClientId,
+                                                  ClientSecret = AdnroidAppSec
+                                              });
 
             var response = await tokenClient.RequestRefreshTokenAsync(refreshToken);
 
@@ -278,9 +284,12 @@ namespace Core.Domain.Services
 
         public async Task<SigninResult> RefreshTokenOnDevice(string refreshToken)
         {
-            var tokenClient = new TokenClient(GetAppConfig().GetAbsoluteIdentityUrl("/connect/token"),
-                                             AppConstants.DeviceClientId,
-                                             style: AuthenticationStyle.PostValues);
+            var tokenClient = new TokenClient(new HttpClient(), new TokenClientOptions
+                                             {
+                                                 Address = GetAppConfig().GetAbsoluteIdentityUrl("/connect/token"),
+                                                 ClientId = AppConstants.DeviceClientId,
+                                                 ClientCredentialStyle = ClientCredentialStyle.PostBody
+                                             });
 
             var token = await tokenClient.RequestRefreshTokenAsync(refreshToken);
             if (token.IsError)

@@ -363,7 +363,7 @@ namespace Core.Domain.Services
             var anonObj = new
             {
                 pages = new[] { new { title = "", ad = new { source = "", publisherId = "", placementId = "", type = "", placementIndex=0 } } },
-                contents = new[] { new { page= 1,contentId = "", contentType = "", title = "", subtitle = "", likeUrl = "", shareUrl = "", highlight = false, featured = false, noOfContents = 1, img = new {play = "", feature = "", thumb = "" }, ad = "" } }
+                contents = new[] { new { page= 1,contentId = "", contentType = "", title = "", subtitle = "", likeUrl = "", shareUrl = "", highlight = "", featured = false, noOfContents = 1, img = new {play = "", feature = "", thumb = "" }, ad = "" } }
             };
             var res = JsonConvert.DeserializeAnonymousType(response, anonObj);
             List<Content> contents = new List<Content>();
