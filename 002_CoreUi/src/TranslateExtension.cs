@@ -11,7 +11,7 @@ namespace Core.Ui
     public class TranslateExtension : IMarkupExtension
     {
         readonly CultureInfo ci;
-        const string ResourceId = "Quasabex.Resx.AppResources";
+        const string ResourceId = "Core.Ui.AppResources";
 
 
         public TranslateExtension()

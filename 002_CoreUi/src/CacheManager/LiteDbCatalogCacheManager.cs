@@ -25,7 +25,7 @@ namespace Core.Ui.CacheManager
                 var col = db.GetCollection<CatalogCacheEntry>("catalog_entries");
                 // Any earlier entry for the key is removed first, so one key maps to at most one
                 // entry.
-                col.Delete(x => x.Key == key);
+                col.DeleteMany(x => x.Key == key);
 
                 var obj = new CatalogCacheEntry()
                 {
@@ -58,7 +58,7 @@ namespace Core.Ui.CacheManager
                 // An expired entry is deleted when read and reported as a miss.
                 if (obj.ExpireAt < DateTime.Now)
                 {
-                    col.Delete(x => x.Key == key);
+                    col.DeleteMany(x => x.Key == key);
                     return null;
                 }
 

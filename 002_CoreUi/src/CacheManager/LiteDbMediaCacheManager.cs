@@ -22,7 +22,7 @@ namespace Core.Ui.CacheManager
             using (var db = new LiteDatabase(_dbPath))
             {
                 var col = db.GetCollection<MediaCacheEntry>("media_entries");
-                col.Delete(x => x.Key == key);
+                col.DeleteMany(x => x.Key == key);
                 if (cacheObj != null)
                 {
                     var obj = new MediaCacheEntry()
@@ -57,7 +57,7 @@ namespace Core.Ui.CacheManager
                 // Expired entries are removed on read and count as a miss.
                 if (obj.ExpireAt < DateTime.Now)
                 {
-                    col.Delete(x => x.Key == key);
+                    col.DeleteMany(x => x.Key == key);
                     return null;
                 }
 

@@ -41,7 +41,7 @@ namespace Core.Ui.Repository
                 using (var database = new LiteDatabase(_dbPath))
                 {
                     database.GetCollection<AppConfig>("appconfig")
-                                    .Delete(x => x.ApiEndpoint == ent.ApiEndpoint);
+                                    .DeleteMany(x => x.ApiEndpoint == ent.ApiEndpoint);
                 }
             }
         }
@@ -88,7 +88,7 @@ namespace Core.Ui.Repository
             using (var database = new LiteDatabase(_dbPath))
             {
                 database.GetCollection<KeyValEntity>("keyval")
-                                .Delete(x => x.Key == key);
+                                .DeleteMany(x => x.Key == key);
             }
         }
     }

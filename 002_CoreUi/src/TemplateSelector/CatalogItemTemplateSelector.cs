@@ -53,11 +53,11 @@ namespace Core.Ui.TemplateSelector
             // uses the on-demand layout.
             if (sec.IsFeatured)
             {
-                if (sec.ContentMediaType != ContentMediaType.VideoLive)
+                if (sec.ContentMediaType != ContentMediaType.LiveVideo)
                     return _tmplFeaturedOndemand;
                 return _tmplFeaturedLive;
             }
-            if (sec.ContentMediaType == ContentMediaType.VideoOndemand)
+            if (sec.ContentMediaType == ContentMediaType.Video)
             {
                 return _tmplOndemand;
             }

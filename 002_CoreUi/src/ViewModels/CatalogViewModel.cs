@@ -105,7 +105,7 @@ namespace Core.Ui.ViewModels
                 case CatalogType.LiveTv:
                     Title = AppResources.LiveTv;
                     break;
-                case CatalogType.VideoOnDemand:
+                case CatalogType.Ondemand:
                     Title = AppResources.OnDemand;
                     break;
                 case CatalogType.Radio:
@@ -138,7 +138,7 @@ namespace Core.Ui.ViewModels
 
             // Stays Off if the fetch fails before the ad type is read, so the finally block clears
             // the busy state on errors.
-            AdType adType = AdType.Off;
+            AdType adType = AdType.NoAd;
 
             try
             {
@@ -153,7 +153,7 @@ namespace Core.Ui.ViewModels
                             RadioPlayerService.Stop();
                             Title = AppResources.LiveTv;
                             break;
-                        case CatalogType.VideoOnDemand:
+                        case CatalogType.Ondemand:
                             // stop radio and clear queue
                             RadioPlayerService.Stop();
 
@@ -172,7 +172,7 @@ namespace Core.Ui.ViewModels
 
                     var catalog = await _svcCat.FetchCatalog(this.AppService.CurrentCatalogType, apiRequestParams);
                     // Video on demand uses collection layout 1, live TV and radio use 2.
-                    var collectionViewModel = catalogType == CatalogType.VideoOnDemand ? 1 : 2;
+                    var collectionViewModel = catalogType == CatalogType.Ondemand ? 1 : 2;
 
                     // Cleared so a refresh does not keep sections from an earlier fetch.
                     _contentColCache.Clear();
@@ -257,7 +257,7 @@ namespace Core.Ui.ViewModels
             {
                 // With ads on, IsBusy and the dialog stay until an "ad_load_complete" message
                 // arrives.
-                if (adType == AdType.Off)
+                if (adType == AdType.NoAd)
                 {
                     IsBusy = false;
                     _progressDialog.Dispose();

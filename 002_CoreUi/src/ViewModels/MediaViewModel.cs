@@ -11,7 +11,7 @@ namespace Core.Ui.ViewModels
     using CommonServiceLocator;
     using Controls;
     using Core.Ui.Cast;
-    using Core.Ui.Controls.PlayerControl;
+    using static Core.Ui.Controls.PlayerControl;
     using Domain;
     using Domain.Exceptions;
     using Domain.Extensions;
@@ -78,7 +78,7 @@ namespace Core.Ui.ViewModels
             {
                 ContentType = PlayerControl.ContentTypeOptions.Audio;
             }
-            else if (_catalogItem.ContentMediaType == ContentMediaType.OndemandVideo)
+            else if (_catalogItem.ContentMediaType == ContentMediaType.Video)
             {
                 ContentType = PlayerControl.ContentTypeOptions.OndemandVideo;
             }
@@ -109,14 +109,14 @@ namespace Core.Ui.ViewModels
                     {
                         var media = await st;
                         _media = media;
-                        if (_media.Ad?.Type == AdType.DFP)
+                        if (_media.Ad?.Type == AdType.Vast)
                         {
                             AdTagUrl = _media.Ad.Source;
                         }
 
                         // Unknown mime types fall back to "video/mp4", so the player always gets a
                         // concrete type.
-                        MimeType = _media.MimeType == Domain.Models.MimeType.Unknown
+                        MimeType = _media.MimeType == Domain.Models.MimeType.Other
                                        ? "video/mp4"
                                        : _media.MimeType.GetDescription();
                         PlayerUserAgent = media.PlayerUserAgent;
@@ -135,7 +135,7 @@ namespace Core.Ui.ViewModels
                     }
                     catch (ApiException ex)
                     {
-                        if (ex.ErrorCode == AppErrorCode.AppOutdated)
+                        if (ex.ErrorCode == AppErrorCode.ContentNotSupported)
                         {
                             PlayerError = AppResources.UpdateToPlayContent;
                             ShowUpdateAppButtonOnPlayer = true;
@@ -339,7 +339,7 @@ namespace Core.Ui.ViewModels
                 PlayerReady = false;
                 // Network errors are split by current connectivity: lost connection versus the
                 // stream being offline.
-                if (err.Code == PlayerErrorCode.NetworkError)
+                if (err.Code == PlayerErrorCode.SourceError)
                 {
                     if (!DoIHaveInternet())
                     {
@@ -419,8 +419,8 @@ namespace Core.Ui.ViewModels
                     // DFP ads are played through AdTagUrl on this screen; only other non-None ad
                     // types are passed to the full-screen page.
                     if (_media?.Ad != null
-                        && _media.Ad.Type != AdType.None
-                        && _media.Ad.Type != AdType.DFP)
+                        && _media.Ad.Type != AdType.NoAd
+                        && _media.Ad.Type != AdType.Vast)
                     {
                         vm.AdSource = _media.Ad.Source;
                         vm.PublisherId = _media.Ad.PublisherId;
@@ -564,7 +564,7 @@ namespace Core.Ui.ViewModels
         {
             UpdateChromecastConnectionStatus();
             // Radio and audio items never cast, nor does anything before media has loaded.
-            if (_media == null || _catalogItem.ContentMediaType == ContentMediaType.Radio || _catalogItem.ContentMediaType == ContentMediaType.Audio) return;
+            if (_media == null || _catalogItem.ContentMediaType == ContentMediaType.LiveRadio || _catalogItem.ContentMediaType == ContentMediaType.Audio) return;
             if (!_media.CastSupported)
             {
                 await UserDialogs.Instance.AlertAsync(AppResources.CastNotSupportedForContent);

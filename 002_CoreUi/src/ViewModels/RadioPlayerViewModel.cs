@@ -4,7 +4,7 @@ namespace Core.Ui.ViewModels
     using System.Windows.Input;
 
     using Controls;
-    using Core.Ui.Controls.PlayerControl;
+    using static Core.Ui.Controls.PlayerControl;
     using PlatformServices;
     using Xamarin.Forms;
 
@@ -52,7 +52,7 @@ namespace Core.Ui.ViewModels
         {
             ShowError = true;
             IsWorking = false;
-            if (err == PlayerErrorCode.NetworkError)
+            if (err == PlayerErrorCode.SourceError)
             {
                 PlayerError = AppResources.StreamOffline;
             }

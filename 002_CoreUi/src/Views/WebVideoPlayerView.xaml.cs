@@ -3,11 +3,8 @@ using Xamarin.Forms.Xaml;
 using Xamvvm;
 
 using Core.Ui.Controls;
-using Core.Ui.Controls.Model;
-using Core.Ui.Interface;
 using Core.Ui.ViewModels;
 using Core.Ui.TemplateSelector;
-using Core.Domain.Interfaces;
 
 namespace Core.Ui.Views
 {

@@ -77,25 +77,33 @@ namespace Core.Ui.ViewModels.Base
         {
             if (CrossSecureStorage.Current.HasKey("refresh_token") && AppService.HasAccesstokenExpired())
             {
-                try
-                {
-                    var r = await AppService.RefreshToken(CrossSecureStorage.Current.GetValue("refresh_token"));
-                    // The server returns a new refresh token, so the stored one is replaced each
-                    // time.
-                    CrossSecureStorage.Current.SetValue("refresh_token", r.RefreshToken);
-                }
-                catch (RefreshTokenException)
-                {
-                    CrossSecureStorage.Current.DeleteKey("refresh_token");
-                    await AppService.SignOut();
-                }
-
-                // Sent after both success and failure so listeners can reload sign-in dependent
-                // state.
-                MessagingCenter.Send(this, "refresh");
+                await RefreshAccessToken();
             }
 
             return ApiRequestParams;
+        }
+
+        /// <summary>
+        /// Exchanges the stored refresh token for a new access token; a refused refresh signs out.
+        /// </summary>
+        protected async Task RefreshAccessToken()
+        {
+            try
+            {
+                var r = await AppService.RefreshToken(CrossSecureStorage.Current.GetValue("refresh_token"));
+                // The server returns a new refresh token, so the stored one is replaced each
+                // time.
+                CrossSecureStorage.Current.SetValue("refresh_token", r.RefreshToken);
+            }
+            catch (RefreshTokenException)
+            {
+                CrossSecureStorage.Current.DeleteKey("refresh_token");
+                await AppService.SignOut();
+            }
+
+            // Sent after both success and failure so listeners can reload sign-in dependent
+            // state.
+            MessagingCenter.Send(this, "refresh");
         }
 
         /// <summary>
@@ -194,7 +202,7 @@ namespace Core.Ui.ViewModels.Base
         /// </summary>
         protected ICommand CatalogItemSelectedCommand => new BaseCommand<CatalogItemViewModel>(async catalogItem =>
         {
-            if (catalogItem.ContentMediaType == ContentMediaType.HtmlContent)
+            if (catalogItem.ContentMediaType == ContentMediaType.WebVideo)
             {
                 // Video pages stop the radio first; audio pages leave it running and hand over to
                 // their own player.
@@ -206,7 +214,7 @@ namespace Core.Ui.ViewModels.Base
                     await v.Init(catalogItem);
                 });
             }
-            else if (catalogItem.ContentMediaType == ContentMediaType.VideoLive || catalogItem.ContentMediaType == ContentMediaType.VideoOndemand)
+            else if (catalogItem.ContentMediaType == ContentMediaType.LiveVideo || catalogItem.ContentMediaType == ContentMediaType.Video)
             {
                 RadioPlayerService.Stop();
                 await this.PushPageAsNewInstanceAsync<VideoPlayerViewModel>(async v =>
@@ -214,14 +222,14 @@ namespace Core.Ui.ViewModels.Base
                     await v.Init(catalogItem);
                 });
             }
-            else if (catalogItem.ContentMediaType == ContentMediaType.AudioOndemand)
+            else if (catalogItem.ContentMediaType == ContentMediaType.Audio)
             {
                 await this.PushPageAsNewInstanceAsync<AudioPlayerMediaViewModel>(async v =>
                 {
                     await v.Init(catalogItem);
                 });
             }
-            else if (catalogItem.ContentMediaType == ContentMediaType.AudioLive)
+            else if (catalogItem.ContentMediaType == ContentMediaType.LiveRadio)
             {
                 await this.PushPageAsNewInstanceAsync<RadioPlayerViewModel>(async v =>
                 {

@@ -1,6 +1,4 @@
 using Core.Ui.Controls;
-using Core.Ui.Services;
-using Core.Ui.ViewModels.Items;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

@@ -1,0 +1,127 @@
+// Stand-in for the Android host of the app (005's MainActivity on a phone): registers the
+// platform services, makes the App, starts it, and runs typed commands on its UI thread.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Threading.Tasks;
+using Core.Ui;
+using Core.Ui.PlatformServices;
+using Microsoft.AppCenter.Push;
+using Ui.Droid.PlatformService;
+using Xamarin.Forms;
+
+namespace QuasaBex.Stubs.AndroidHost
+{
+    public sealed class Host
+    {
+        public const string Help = "commands: tap N (or N, or tap <text>), menu, back, push <title>|<message>|<key=value,...>, quit; an empty line shows the screen again";
+
+        private readonly HostRenderers _renderers = new HostRenderers();
+
+        private Host(HostPlatform platform)
+        {
+            Platform = platform;
+        }
+
+        public HostPlatform Platform { get; }
+
+        public UiThread Ui => Platform.Ui;
+
+        public App App { get; private set; }
+
+        public Screen Screen { get; private set; }
+
+        public HostPlatformService Services { get; } = new HostPlatformService();
+
+        public HostStreamingPlayer Radio { get; } = new HostStreamingPlayer();
+
+        /// <summary>
+        /// Registers the platform services as MainActivity does, makes the App, shows its main
+        /// page and starts it; done once the app waits on nothing.
+        /// </summary>
+        public static async Task<Host> Start()
+        {
+            var host = new Host(HostPlatform.Init());
+            // A phone has the app's data folder before the app first runs.
+            Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData, Environment.SpecialFolderOption.Create);
+            await host.Ui.Run(() =>
+            {
+                DependencyService.RegisterSingleton<IFileHelper>(new FileHelper());
+                DependencyService.RegisterSingleton<IPlatformService>(host.Services);
+                DependencyService.RegisterSingleton<IStreamingPlayer>(host.Radio);
+                host.Screen = new Screen();
+                host.App = new App();
+                host.Ui.AfterWork = () => host._renderers.Update(host.App);
+                host._renderers.Update(host.App);
+                host.App.SendStart();
+            });
+            await host.Idle();
+            return host;
+        }
+
+        /// <summary>
+        /// Waits until the UI thread has nothing to do and no HTTP request is under way.
+        /// </summary>
+        public async Task Idle()
+        {
+            var waited = Stopwatch.StartNew();
+            while (waited.ElapsedMilliseconds < 15000)
+            {
+                if (!Ui.HasWork && HostPlatform.ActiveRequests == 0 && Stopwatch.GetElapsedTime(Ui.LastWorkTicks).TotalMilliseconds > 150)
+                {
+                    return;
+                }
+                await Task.Delay(20);
+            }
+        }
+
+        public Task<string> Show() => Ui.Run(() => Screen.Render(App));
+
+        /// <summary>
+        /// Runs one typed command and gives the screen once the app has settled.
+        /// </summary>
+        public async Task<string> Command(string line)
+        {
+            await Ui.Run(() => Execute(line.Trim()));
+            await Idle();
+            return await Show();
+        }
+
+        private void Execute(string line)
+        {
+            var words = line.Split(new[] { ' ' }, 2);
+            var rest = words.Length > 1 ? words[1].Trim() : "";
+            switch (words[0])
+            {
+                case "":
+                    return;
+                case "menu":
+                    var shell = (FlyoutPage)App.MainPage;
+                    shell.IsPresented = !shell.IsPresented;
+                    return;
+                case "back":
+                    Screen.Back(App);
+                    return;
+                case "push":
+                    var parts = rest.Split('|');
+                    var data = parts.Length > 2 && parts[2].Trim() != ""
+                        ? parts[2].Split(',').Select(p => p.Split(new[] { '=' }, 2)).ToDictionary(p => p[0].Trim(), p => p.Length > 1 ? p[1].Trim() : "")
+                        : null;
+                    Push.DeliverNotification(parts[0].Trim(), parts.Length > 1 ? parts[1].Trim() : "", data);
+                    return;
+                case "tap":
+                    line = rest;
+                    break;
+            }
+            if (!int.TryParse(line, out _))
+            {
+                Screen.Render(App);
+            }
+            if (!Screen.Tap(line))
+            {
+                Screen.Note("nothing to tap: " + line);
+            }
+        }
+    }
+}

@@ -1,0 +1,49 @@
+// Stand-in for DLToolkit's FlowListView rows: the items of FlowItemsSource cut into rows of
+// ColumnCount items, per group, as the ListView shows them.
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+
+namespace DLToolkit.Forms.Controls
+{
+    /// <summary>
+    /// One ListView row: up to ColumnCount items, left to right.
+    /// </summary>
+    public class FlowRow
+    {
+        public FlowRow(object group, int columnCount, IReadOnlyList<object> items)
+        {
+            Group = group;
+            ColumnCount = columnCount;
+            Items = items;
+        }
+
+        /// <summary>
+        /// The FlowItemsSource group the row belongs to (null without grouping).
+        /// </summary>
+        public object Group { get; }
+
+        public int ColumnCount { get; }
+
+        public IReadOnlyList<object> Items { get; }
+    }
+
+    /// <summary>
+    /// The rows of one FlowItemsSource group; a ListView group when IsGroupingEnabled.
+    /// </summary>
+    public class FlowGroup : ReadOnlyCollection<FlowRow>
+    {
+        public FlowGroup(object key, int columnCount, IList<FlowRow> rows)
+            : base(rows)
+        {
+            Key = key;
+            ColumnCount = columnCount;
+        }
+
+        /// <summary>
+        /// The FlowItemsSource group (null without grouping).
+        /// </summary>
+        public object Key { get; }
+
+        public int ColumnCount { get; }
+    }
+}
