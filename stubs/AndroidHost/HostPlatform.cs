@@ -202,7 +202,11 @@ namespace QuasaBex.Stubs.AndroidHost
 
         public IIsolatedStorageFile GetUserStoreForApplication() => new AppStorage();
 
-        public void OpenUriAction(Uri uri) => OpenedUris.Enqueue(uri);
+        public void OpenUriAction(Uri uri)
+        {
+            OpenedUris.Enqueue(uri);
+            Screen.Note("opens " + uri);
+        }
 
         public void StartTimer(TimeSpan interval, Func<bool> callback)
         {

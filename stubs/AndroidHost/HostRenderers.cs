@@ -26,24 +26,19 @@ namespace QuasaBex.Stubs.AndroidHost
         {
             _control = control;
             control.PlayCommand = new Command(Play);
-            control.PauseCommand = new Command(() => State = "paused");
+            control.PauseCommand = new Command(Pause);
+            // As on Android: resume opens the stream again unless it is cast elsewhere.
             control.ResumeCommand = new Command(() =>
             {
-                if (State == "idle")
+                if (!control.IsCasting && !string.IsNullOrEmpty(control.MediaUrl))
                 {
                     Play();
-                }
-                else if (State == "paused" || State == "suspended")
-                {
-                    State = "playing";
                 }
             });
             control.SuspendCommand = new Command(() =>
             {
-                if (State == "playing" || State == "paused")
-                {
-                    State = "suspended";
-                }
+                _opening?.Cancel();
+                State = "suspended";
             });
         }
 
@@ -53,6 +48,23 @@ namespace QuasaBex.Stubs.AndroidHost
         public string State { get; private set; } = "idle";
 
         public string PlayingUrl { get; private set; }
+
+        /// <summary>
+        /// The buttons of the native player view: play or pause, full screen, like and share.
+        /// </summary>
+        public IEnumerable<(string Text, Action Tap)> Buttons()
+        {
+            yield return State == "playing" || State == "buffering" ? ("pause", (Action)Pause) : ("play", Play);
+            yield return ("full screen", () => _control.SendToggleFullScreenClicked?.Execute(null));
+            yield return ("like", () => _control.SendLikeClicked?.Execute(null));
+            yield return ("share", () => _control.SendShareClicked?.Execute(null));
+        }
+
+        private void Pause()
+        {
+            _opening?.Cancel();
+            State = "paused";
+        }
 
         private void Play()
         {
@@ -135,17 +147,6 @@ namespace QuasaBex.Stubs.AndroidHost
             {
                 return;
             }
-            var chain = Screen.ShownPages(app);
-            foreach (var page in _shown.Except(chain).Reverse().ToList())
-            {
-                page.SendDisappearing();
-            }
-            foreach (var page in chain.Except(_shown).ToList())
-            {
-                page.SendAppearing();
-            }
-            _shown = chain;
-
             // Renderers are made for every element on a page, shown or not.
             foreach (var element in Screen.Elements(app.MainPage).Concat(app.MainPage.Navigation.ModalStack.SelectMany(Screen.Elements)).ToList())
             {
@@ -156,6 +157,18 @@ namespace QuasaBex.Stubs.AndroidHost
                 _rendered.Add(element, null);
                 Render(element);
             }
+
+            // A page appears once its renderers are made.
+            var chain = Screen.ShownPages(app);
+            foreach (var page in _shown.Except(chain).Reverse().ToList())
+            {
+                page.SendDisappearing();
+            }
+            foreach (var page in chain.Except(_shown).ToList())
+            {
+                page.SendAppearing();
+            }
+            _shown = chain;
         }
 
         private static void Render(Element element)

@@ -147,8 +147,8 @@ namespace QuasaBex.Stubs.AndroidHost
             switch (Dialog)
             {
                 case AlertArguments alert:
-                    Line($"dialog: {alert.Title} {alert.Message}".TrimEnd());
-                    Line("  " + Tappable(alert.Accept, () => Answer(alert, true)) + (alert.Cancel == null ? "" : "  " + Tappable(alert.Cancel, () => Answer(alert, false))));
+                    Line("dialog: " + string.Join(" ", new[] { alert.Title, alert.Message }.Where(t => !string.IsNullOrEmpty(t))));
+                    Line("  " + string.Join("  ", new[] { (alert.Accept, true), (alert.Cancel, false) }.Where(b => b.Item1 != null).Select(b => Tappable(b.Item1, () => Answer(alert, b.Item2)))));
                     break;
                 case ActionSheetArguments sheet:
                     Line($"dialog: {sheet.Title}");
@@ -159,12 +159,17 @@ namespace QuasaBex.Stubs.AndroidHost
         }
 
         /// <summary>
-        /// Taps thing N, or the first whose text holds the words given; false when there is none.
+        /// Taps thing N, or the first named so, else the first whose text holds the words given;
+        /// false when there is none.
         /// </summary>
         public bool Tap(string what)
         {
-            var index = int.TryParse(what, out var n) ? n - 1
-                : _tappables.FindIndex(t => t.Text != null && t.Text.IndexOf(what, StringComparison.OrdinalIgnoreCase) >= 0);
+            bool Named(string text) => text != null && text.Split('|').Any(part => string.Equals(part.Trim(), what, StringComparison.OrdinalIgnoreCase));
+            var index = int.TryParse(what, out var n) ? n - 1 : _tappables.FindIndex(t => Named(t.Text));
+            if (index < 0)
+            {
+                index = _tappables.FindIndex(t => t.Text != null && t.Text.IndexOf(what, StringComparison.OrdinalIgnoreCase) >= 0);
+            }
             if (index < 0 || index >= _tappables.Count)
             {
                 return false;
@@ -237,6 +242,7 @@ namespace QuasaBex.Stubs.AndroidHost
                 case PlayerControl player:
                     var host = HostPlayer.Of(player);
                     Line($"player: {host?.State} {(host?.State == "idle" ? player.MediaUrl : host?.PlayingUrl)}");
+                    Line("  " + string.Join("  ", host?.Buttons().Select(b => Tappable(b.Text, b.Tap, tappable)) ?? Enumerable.Empty<string>()));
                     return;
                 case HybridWebView web:
                     Line("web player: " + web.MediaSource);
