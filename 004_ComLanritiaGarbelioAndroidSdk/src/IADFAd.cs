@@ -4,6 +4,14 @@ using Android.Runtime;
 namespace com.lanritia.garbelio.android.sdk
 {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.lanritia.garbelio.android.sdk']/interface[@name='ADFAd']"
+	/// <summary>
+	/// The SDK's marker interface for its ads, implemented by ADFView and ADFInterstitial and
+	/// handed to the listener callbacks. It declares no methods.
+	/// </summary>
+	[Register ("com/lanritia/garbelio/android/sdk/ADFAd", "", "com.lanritia.garbelio.android.sdk.IADFAdInvoker")]
+	public interface IADFAd : IJavaObject {
+	}
+
 	[Register ("com/lanritia/garbelio/android/sdk/ADFAd", DoNotGenerateAcw=true)]
 	internal class IADFAdInvoker : global::Java.Lang.Object, global::com.lanritia.garbelio.android.sdk.IADFAd {
 

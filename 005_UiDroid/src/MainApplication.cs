@@ -4,6 +4,7 @@ using Android.Content;
 using Android.OS;
 using Java.Lang;
 using Android.Runtime;
+using Android.Support.Multidex;
 using Plugin.Permissions;
 using Xamarin.Facebook.Ads;
 using SimpleAuth.Providers;

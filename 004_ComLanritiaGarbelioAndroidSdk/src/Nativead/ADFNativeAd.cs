@@ -11,6 +11,33 @@ using Java.Util;
 
 namespace Com.Lanritia.Garbelio.Android.Sdk.Nativead
 {
+    // Metadata.xml XPath class reference: path="/api/package[@name='com.lanritia.garbelio.android.sdk.nativead']/class[@name='ADFNativeAd']"
+    /// <summary>
+    /// The SDK's native ad, which the ADFNativeAdListener callbacks and the event data below carry.
+    /// Only the peer those callers need is bound: the runtime wraps a Java instance with it.
+    /// </summary>
+    [global::Android.Runtime.Register ("com/lanritia/garbelio/android/sdk/nativead/ADFNativeAd", DoNotGenerateAcw=true)]
+    public partial class ADFNativeAd : global::Java.Lang.Object
+    {
+        static IntPtr java_class_handle;
+
+        internal static IntPtr class_ref {
+            get {
+                return JNIEnv.FindClass ("com/lanritia/garbelio/android/sdk/nativead/ADFNativeAd", ref java_class_handle);
+            }
+        }
+
+        protected override global::System.IntPtr ThresholdClass {
+            get { return class_ref; }
+        }
+
+        protected override global::System.Type ThresholdType {
+            get { return typeof (ADFNativeAd); }
+        }
+
+        protected ADFNativeAd (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+    }
+
     /// <summary>
     /// Event data for the custom-action callback. Handled is the only writable member, so a handler
     /// can set it to report the action as handled.

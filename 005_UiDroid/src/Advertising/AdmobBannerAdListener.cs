@@ -6,7 +6,7 @@ using Android.Gms.Ads.Formats;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
-using Com.Facebook.Ads;
+using Xamarin.Facebook.Ads;
 using Console = System.Diagnostics.Debug;
 using Android.OS;
 using Java.Lang;

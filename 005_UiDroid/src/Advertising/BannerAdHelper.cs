@@ -41,7 +41,7 @@ namespace Ui.Droid.Advertising
                 _dfpAdView.AdListener = new AdmobBannerAdListener(_onAdLoadedAction);
                 _dfpAdView.AdUnitId = _placementId;
 
-                if (adType == BannerAdControl.BannerAdSize.MediumRectangle)
+                if (adType == BannerAdControl.BannerAdSize.Medium)
                 {
                     _dfpAdView.SetAdSizes(Android.Gms.Ads.AdSize.MediumRectangle);
                 }
@@ -56,7 +56,7 @@ namespace Ui.Droid.Advertising
                     AdUnitId = _placementId,
                     LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent,ViewGroup.LayoutParams.WrapContent)
                 };
-                if (adType == BannerAdControl.BannerAdSize.MediumRectangle)
+                if (adType == BannerAdControl.BannerAdSize.Medium)
                 {
                     _admobView.AdSize = Android.Gms.Ads.AdSize.MediumRectangle;
                 }
@@ -77,7 +77,7 @@ namespace Ui.Droid.Advertising
                 // Tablets get the 90-high banner and phones the 50-high one, unless a medium
                 // rectangle overrides it with 250.
                 var fbAdSizeType = Utils.IsTablet(context) ? Xamarin.Facebook.Ads.AdSize.BannerHeight90 : Xamarin.Facebook.Ads.AdSize.BannerHeight50;
-                if (adType == BannerAdControl.BannerAdSize.MediumRectangle)
+                if (adType == BannerAdControl.BannerAdSize.Medium)
                 {
                     fbAdSizeType = Xamarin.Facebook.Ads.AdSize.RectangleHeight250;
                 }

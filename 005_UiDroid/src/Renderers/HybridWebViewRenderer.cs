@@ -18,6 +18,7 @@ using ScreenOrientation = Android.Content.PM.ScreenOrientation;
 using StatusBarVisibility = Android.Views.StatusBarVisibility;
 using Object = Java.Lang.Object;
 
+[assembly: Xamarin.Forms.ExportRenderer(typeof(HybridWebView), typeof(Ui.Droid.Renderers.HybridWebViewRenderer))]
 namespace Ui.Droid.Renderers
 {
     /// <summary>

@@ -10,6 +10,7 @@ using Xamarin.Forms.Platform.Android;
 using View = Android.Views.View;
 using VisualElement = Xamarin.Forms.VisualElement;
 
+[assembly: ExportRenderer(typeof(NativeAdControl), typeof(Ui.Droid.Renderers.NativeAdControlRenderer))]
 namespace Ui.Droid.Renderers
 {
     public class NativeAdControlRenderer : ViewRenderer<NativeAdControl, View>
@@ -34,7 +35,7 @@ namespace Ui.Droid.Renderers
                 } else {
                     Element.HeightRequest = Element.IsBanner ? 200 : 350;
                 }
-                SetNativeControl(_nativeAdHelper.GetView());
+                SetNativeControl(_nativeAdHelper.GetView(Control));
             }
             // The message is sent before HasAdLoaded is updated, so listeners that read the flag
             // at that moment still see its previous value.

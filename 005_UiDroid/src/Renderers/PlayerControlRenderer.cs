@@ -8,6 +8,7 @@ using Ui.Droid.Renderers.Controls;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(PlayerControl), typeof(Ui.Droid.Renderers.PlayerControlRenderer))]
 namespace Ui.Droid.Renderers
 {
     /// <summary>

@@ -86,11 +86,11 @@ namespace Ui.Droid.Renderers.Controls
             LayoutInflater inflater = (LayoutInflater)_ctx.GetSystemService(Context.LayoutInflaterService);
             // The buttons looked up below appear only in some layouts, so each one is
             // null-checked.
-            if (contentType == PlayerControl.ContentTypeOptions.Live)
+            if (contentType == PlayerControl.ContentTypeOptions.LiveVideo)
             {
                 inflater.Inflate(Resource.Layout.playerview_live_audio, this, true);
             }
-            else if (contentType == PlayerControl.ContentTypeOptions.Live_Radio)
+            else if (contentType == PlayerControl.ContentTypeOptions.Audio)
             {
                 inflater?.Inflate(Resource.Layout.playerview_live_radio, this, true);
             }
@@ -244,8 +244,8 @@ namespace Ui.Droid.Renderers.Controls
 
             var mediaSource = BuildMediaSource(uri, _formElement.MimeType, _formElement.PlayerUserAgent, _formElement.PlayerRequestHeaders);
 
-            if(_formElement.ContentType == PlayerControl.ContentTypeOptions.VOD ||
-                _formElement.ContentType == PlayerControl.ContentTypeOptions.Live)
+            if(_formElement.ContentType == PlayerControl.ContentTypeOptions.OndemandVideo ||
+                _formElement.ContentType == PlayerControl.ContentTypeOptions.LiveVideo)
             {
                 // This restores the position that ReleasePlayer saved; it is set before Prepare,
                 // and Prepare is told not to reset the position.
@@ -322,7 +322,7 @@ namespace Ui.Droid.Renderers.Controls
             if (_player != null)
             {
                 // Only VOD saves its position. Live streams restart at the live edge.
-                if (_contentType == PlayerControl.ContentTypeOptions.VOD && _formElement != null)
+                if (_contentType == PlayerControl.ContentTypeOptions.OndemandVideo && _formElement != null)
                 {
                     _formElement.SeekPosition = _player.CurrentPosition;
                 }
@@ -344,21 +344,21 @@ namespace Ui.Droid.Renderers.Controls
             {
                 _formElement.SendPlayerError?.Execute(new PlayerControl.PlayerError
                 {
-                    Code = PlayerControl.PlayerErrorCode.Source,
+                    Code = PlayerControl.PlayerErrorCode.SourceError,
                     ErrorDescription = e.SourceException.Message
                 });
             } else if (e.Type == ExoPlaybackException.TypeRenderer)
             {
                 _formElement.SendPlayerError?.Execute(new PlayerControl.PlayerError
                 {
-                    Code = PlayerControl.PlayerErrorCode.Renderer,
+                    Code = PlayerControl.PlayerErrorCode.RendererError,
                     ErrorDescription = e.RendererException.Message
                 });
             } else if (e.Type == ExoPlaybackException.TypeUnexpected)
             {
                 _formElement.SendPlayerError?.Execute(new PlayerControl.PlayerError
                 {
-                    Code = PlayerControl.PlayerErrorCode.Unknown,
+                    Code = PlayerControl.PlayerErrorCode.UnexpectedError,
                     ErrorDescription = e.UnexpectedException.Message
                 });
             }
