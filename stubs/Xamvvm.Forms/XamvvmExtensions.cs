@@ -40,10 +40,7 @@ namespace Xamvvm
             Action<TPageModel> executeOnPageModel = null, bool animated = true)
             where TPageModel : class, IBasePageModel
         {
-            var factory = XamvvmCore.Factory;
-            var navigation = factory.GetNavigation(currentPageModel);
-            var page = factory.CreatePage(typeof(TPageModel));
-            executeOnPageModel?.Invoke((TPageModel)page.BindingContext);
+            var page = NewInstance(currentPageModel, executeOnPageModel, out var navigation);
             return navigation.PushAsync(page, animated);
         }
 
@@ -55,11 +52,18 @@ namespace Xamvvm
             Action<TPageModel> executeOnPageModel = null, bool animated = true)
             where TPageModel : class, IBasePageModel
         {
+            var page = NewInstance(currentPageModel, executeOnPageModel, out var navigation);
+            return navigation.PushModalAsync(page, animated);
+        }
+
+        private static Page NewInstance<TPageModel>(IBasePageModel currentPageModel, Action<TPageModel> executeOnPageModel, out INavigation navigation)
+            where TPageModel : class, IBasePageModel
+        {
             var factory = XamvvmCore.Factory;
-            var navigation = factory.GetNavigation(currentPageModel);
+            navigation = factory.GetNavigation(currentPageModel);
             var page = factory.CreatePage(typeof(TPageModel));
             executeOnPageModel?.Invoke((TPageModel)page.BindingContext);
-            return navigation.PushModalAsync(page, animated);
+            return page;
         }
 
         /// <summary>
