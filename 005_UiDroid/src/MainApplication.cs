@@ -32,7 +32,7 @@ namespace Ui.Droid
             RegisterActivityLifecycleCallbacks(this);
 
             AudienceNetworkAds.Initialize(this);
-            Google.Init(this);
+            SimpleAuth.Providers.Google.Init(this);
 
             Facebook.Init(this, false);
 

@@ -107,15 +107,21 @@ namespace Core.Tests
         }
 
         [Fact]
-        public async Task TheMenuSwitchesTheCatalogToRadio()
+        public async Task TheMenuSwitchesTheCatalogFromAPlayerPageAndOnASecondTap()
         {
             var host = await StartApp();
+            await host.Command("tap Corvale One");
             await host.Command("menu");
             var screen = await host.Command("tap Radio");
 
-            Assert.Contains("== Radio ==", screen);
+            Assert.StartsWith("== Radio ==", screen);
             Assert.Contains("Corvale FM | Hits and traffic news", screen);
             Assert.Equal(CatalogType.Radio, AppService.CurrentCatalogType);
+            Assert.False(((FlyoutPage)host.App.MainPage).IsPresented);
+
+            await host.Command("menu");
+            screen = await host.Command("tap Radio");
+            Assert.StartsWith("== Radio ==", screen);
             Assert.False(((FlyoutPage)host.App.MainPage).IsPresented);
         }
 
@@ -234,8 +240,7 @@ namespace Core.Tests
             await host.Command("menu");
             await host.Command("tap On-Demand");
             await host.Command("tap Podcasts & Collections");
-            await host.Command("tap Corvale Stories");
-            var screen = await host.Command("tap play");
+            var screen = await host.Command("tap Corvale Stories");
 
             Assert.Contains($"player: playing {_api.BaseUrl}/media/stream.mp3", screen);
             Assert.Contains("Podcast, episode 12", screen);

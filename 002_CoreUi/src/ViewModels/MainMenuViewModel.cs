@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Core.Domain.Constants;
@@ -82,15 +83,22 @@ namespace Core.Ui.ViewModels
             }
             if (item.CatalogType.HasValue)
             {
-                AppService.CurrentCatalogType = item.CatalogType.Value;
-                MessagingCenter.Send(this, "refresh_catalog");
+                // The catalog page only listens for "refresh_catalog" while it shows, so it is
+                // brought on top and loaded for the type directly.
+                var catalog = this.GetPageFromCache<CatalogViewModel>().GetPageModel<CatalogViewModel>();
                 ((MasterDetailPage)this.GetPageFromCache<AppShellViewModel>()).IsPresented = false;
+                await catalog.PopPagesToRootAsync();
+                await catalog.Init(item.CatalogType.Value);
             }
             else
             {
                 // Navigate closes the menu itself.
                 await item.Open(this.GetPageFromCache<AppShellViewModel>().GetPageModel<AppShellViewModel>());
             }
+            // A selected entry fires no ItemSelected when tapped again, and the list's SelectedItem
+            // binding only writes to MenuSelected, so the list itself is cleared.
+            var menuPage = (ContentPage)this.GetPageFromCache<MainMenuViewModel>();
+            ((Grid)menuPage.Content).Children.OfType<ListView>().Single().SelectedItem = null;
         }
 
         /// <summary>
