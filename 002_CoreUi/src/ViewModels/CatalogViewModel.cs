@@ -136,7 +136,7 @@ namespace Core.Ui.ViewModels
                 IsBusy = true;
             }
 
-            // Stays Off if the fetch fails before the ad type is read, so the finally block clears
+            // Stays NoAd if the fetch fails before the ad type is read, so the finally block clears
             // the busy state on errors.
             AdType adType = AdType.NoAd;
 

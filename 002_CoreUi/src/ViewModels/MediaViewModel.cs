@@ -416,7 +416,7 @@ namespace Core.Ui.ViewModels
             await this.PushPageAsNewInstanceAsync<FullScreenVideoViewModel>(
                 vm =>
                 {
-                    // DFP ads are played through AdTagUrl on this screen; only other non-None ad
+                    // VAST ads are played through AdTagUrl on this screen; only other non-NoAd ad
                     // types are passed to the full-screen page.
                     if (_media?.Ad != null
                         && _media.Ad.Type != AdType.NoAd
