@@ -49,7 +49,5 @@ namespace Acr.UserDialogs
     public interface IProgressDialog : IDisposable
     {
         string Title { get; }
-
-        bool IsShowing { get; }
     }
 }

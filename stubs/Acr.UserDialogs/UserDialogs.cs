@@ -21,20 +21,6 @@ namespace Acr.UserDialogs
         public static string LoadingText => instance.LoadingText;
 
         /// <summary>
-        /// Every toast shown so far, oldest first.
-        /// </summary>
-        public static IReadOnlyList<string> Toasts => instance.Toasts;
-
-        /// <summary>
-        /// Raised on the caller's thread when a loading indicator shows or hides.
-        /// </summary>
-        public static event EventHandler LoadingChanged
-        {
-            add { instance.LoadingChanged += value; }
-            remove { instance.LoadingChanged -= value; }
-        }
-
-        /// <summary>
         /// Raised on the caller's thread with each toast's text.
         /// </summary>
         public static event EventHandler<string> ToastShown
@@ -48,10 +34,7 @@ namespace Acr.UserDialogs
     {
         readonly object gate = new object();
         readonly List<ProgressDialog> loading = new List<ProgressDialog>();
-        readonly List<string> toasts = new List<string>();
         ProgressDialog shared;
-
-        public event EventHandler LoadingChanged;
 
         public event EventHandler<string> ToastShown;
 
@@ -62,17 +45,6 @@ namespace Acr.UserDialogs
                 lock (gate)
                 {
                     return loading.Count == 0 ? null : loading[loading.Count - 1].Title ?? string.Empty;
-                }
-            }
-        }
-
-        public IReadOnlyList<string> Toasts
-        {
-            get
-            {
-                lock (gate)
-                {
-                    return toasts.ToArray();
                 }
             }
         }
@@ -116,7 +88,7 @@ namespace Acr.UserDialogs
 
         public Task<bool> ConfirmAsync(string message, string title = null, string okText = null, string cancelText = null)
         {
-            return OnCurrentPage(page => page.DisplayAlert(title, message, okText ?? "Ok", cancelText ?? "Cancel"));
+            return OnCurrentPage(page => page.DisplayAlert(title, message, okText ?? AlertConfig.DefaultOkText, cancelText ?? "Cancel"));
         }
 
         public async Task<string> ActionSheetAsync(string title, string cancel, string destructive, CancellationToken? cancelToken = null, params string[] buttons)
@@ -142,7 +114,6 @@ namespace Acr.UserDialogs
             {
                 loading.Add(dialog);
             }
-            LoadingChanged?.Invoke(this, EventArgs.Empty);
             return dialog;
         }
 
@@ -158,50 +129,27 @@ namespace Acr.UserDialogs
                 shared = dialog;
                 loading.Add(dialog);
             }
-            LoadingChanged?.Invoke(this, EventArgs.Empty);
         }
 
         public void HideLoading()
         {
-            bool hidden;
             lock (gate)
             {
-                hidden = shared != null && loading.Remove(shared);
+                loading.Remove(shared);
                 shared = null;
-            }
-            if (hidden)
-            {
-                LoadingChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
         public void Toast(string message)
         {
-            lock (gate)
-            {
-                toasts.Add(message);
-            }
             ToastShown?.Invoke(this, message);
-        }
-
-        internal bool IsShowing(ProgressDialog dialog)
-        {
-            lock (gate)
-            {
-                return loading.Contains(dialog);
-            }
         }
 
         internal void Hide(ProgressDialog dialog)
         {
-            bool hidden;
             lock (gate)
             {
-                hidden = loading.Remove(dialog);
-            }
-            if (hidden)
-            {
-                LoadingChanged?.Invoke(this, EventArgs.Empty);
+                loading.Remove(dialog);
             }
         }
 
@@ -297,8 +245,6 @@ namespace Acr.UserDialogs
         }
 
         public string Title { get; }
-
-        public bool IsShowing => owner.IsShowing(this);
 
         public void Dispose()
         {

@@ -116,7 +116,8 @@ namespace QuasaBex.Stubs.AndroidHost
             }
             if (!int.TryParse(line, out _))
             {
-                Screen.Render(App);
+                // Numbers the things to tap; the notes wait for the screen that Show gives.
+                Screen.Render(App, takeNotes: false);
             }
             if (!Screen.Tap(line))
             {

@@ -263,7 +263,7 @@ namespace QuasaBex.Stubs.AndroidHost
         /// </summary>
         private sealed class AppStorage : IIsolatedStorageFile
         {
-            private static string Full(string path) => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData, Environment.SpecialFolderOption.Create), "storage", path);
+            private static string Full(string path) => Path.Combine(new Ui.Droid.PlatformService.FileHelper().GetAppDataDirectoryPath(), "storage", path);
 
             public Task CreateDirectoryAsync(string path) => Task.FromResult(Directory.CreateDirectory(Full(path)));
 

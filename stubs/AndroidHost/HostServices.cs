@@ -15,11 +15,13 @@ namespace QuasaBex.Stubs.AndroidHost
 {
     public sealed class HostPlatformService : IPlatformService
     {
-        public bool ScreenKeptOn { get; private set; }
+        public void KeepScreenOn()
+        {
+        }
 
-        public void KeepScreenOn() => ScreenKeptOn = true;
-
-        public void DisableKeepScreenOn() => ScreenKeptOn = false;
+        public void DisableKeepScreenOn()
+        {
+        }
 
         public void FacebookAppInvite(string appLink, string previewImage) => Screen.Note($"Facebook invite: {appLink} ({previewImage})");
 
@@ -33,7 +35,6 @@ namespace QuasaBex.Stubs.AndroidHost
             var path = Path.Combine(new Ui.Droid.PlatformService.FileHelper().GetAppDataDirectoryPath(), "advertising_id");
             if (!File.Exists(path))
             {
-                Directory.CreateDirectory(Path.GetDirectoryName(path));
                 File.WriteAllText(path, Guid.NewGuid().ToString("D"));
             }
             return Task.FromResult(File.ReadAllText(path));

@@ -20,6 +20,11 @@ namespace QuasaBex.Stubs.AndroidHost
         private readonly List<(string Text, Action Tap)> _tappables = new List<(string, Action)>();
         private StringBuilder _text;
 
+        static Screen()
+        {
+            UserDialogs.ToastShown += (_, message) => Note("toast: " + message);
+        }
+
         public Screen()
         {
             MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (_, args) => _dialogs.Add(args));
@@ -98,9 +103,10 @@ namespace QuasaBex.Stubs.AndroidHost
         private static IEnumerable<Element> Header(ListView list) => new[] { list.HeaderElement }.Where(h => h != null);
 
         /// <summary>
-        /// The screen as text; each thing that can be tapped has a number.
+        /// The screen as text; each thing that can be tapped has a number. The notes are shown once,
+        /// unless takeNotes is false.
         /// </summary>
-        public string Render(Application app)
+        public string Render(Application app, bool takeNotes = true)
         {
             _text = new StringBuilder();
             _tappables.Clear();
@@ -140,7 +146,7 @@ namespace QuasaBex.Stubs.AndroidHost
             {
                 Line($"(loading: {UserDialogs.LoadingText})");
             }
-            while (Notes.TryDequeue(out var note))
+            while (takeNotes && Notes.TryDequeue(out var note))
             {
                 Line("> " + note);
             }

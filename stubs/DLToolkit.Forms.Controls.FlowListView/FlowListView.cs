@@ -161,12 +161,12 @@ namespace DLToolkit.Forms.Controls
                 {
                     var items = group as IEnumerable;
                     Watch(items);
-                    groups.Add(CutIntoRows(group, items?.Cast<object>() ?? new[] { group }, ColumnCountOf(group)));
+                    groups.Add(CutIntoRows(items?.Cast<object>() ?? new[] { group }, ColumnCountOf(group)));
                 }
             }
             else
             {
-                groups.Add(CutIntoRows(null, source, FlowColumnCount));
+                groups.Add(CutIntoRows(source, FlowColumnCount));
             }
 
             _groups.Clear();
@@ -205,15 +205,15 @@ namespace DLToolkit.Forms.Controls
             Relayout();
         }
 
-        static FlowGroup CutIntoRows(object group, IEnumerable<object> items, int columnCount)
+        static FlowGroup CutIntoRows(IEnumerable<object> items, int columnCount)
         {
             var columns = Math.Max(columnCount, 1);
             var rows = items
                 .Select((item, index) => new { item, index })
                 .GroupBy(x => x.index / columns, x => x.item)
-                .Select(r => new FlowRow(group, columns, r.ToList()))
+                .Select(r => new FlowRow(columns, r.ToList()))
                 .ToList();
-            return new FlowGroup(group, columns, rows);
+            return new FlowGroup(rows);
         }
 
         int ColumnCountOf(object group)

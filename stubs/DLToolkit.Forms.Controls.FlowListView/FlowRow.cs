@@ -10,17 +10,11 @@ namespace DLToolkit.Forms.Controls
     /// </summary>
     public class FlowRow
     {
-        public FlowRow(object group, int columnCount, IReadOnlyList<object> items)
+        public FlowRow(int columnCount, IReadOnlyList<object> items)
         {
-            Group = group;
             ColumnCount = columnCount;
             Items = items;
         }
-
-        /// <summary>
-        /// The FlowItemsSource group the row belongs to (null without grouping).
-        /// </summary>
-        public object Group { get; }
 
         public int ColumnCount { get; }
 
@@ -32,18 +26,9 @@ namespace DLToolkit.Forms.Controls
     /// </summary>
     public class FlowGroup : ReadOnlyCollection<FlowRow>
     {
-        public FlowGroup(object key, int columnCount, IList<FlowRow> rows)
+        public FlowGroup(IList<FlowRow> rows)
             : base(rows)
         {
-            Key = key;
-            ColumnCount = columnCount;
         }
-
-        /// <summary>
-        /// The FlowItemsSource group (null without grouping).
-        /// </summary>
-        public object Key { get; }
-
-        public int ColumnCount { get; }
     }
 }

@@ -14,30 +14,10 @@ namespace Microsoft.AppCenter
         static readonly object gate = new object();
         static readonly List<Type> started = new List<Type>();
 
-        /// <summary>
-        /// The secret of the first Start, null before it.
-        /// </summary>
-        public static string AppSecret { get; private set; }
-
         public static string UserId { get; private set; }
 
         /// <summary>
-        /// The services started so far (typeof(Analytics), typeof(Crashes), typeof(Push)).
-        /// </summary>
-        public static IReadOnlyList<Type> StartedServices
-        {
-            get
-            {
-                lock (gate)
-                {
-                    return started.ToArray();
-                }
-            }
-        }
-
-        /// <summary>
-        /// Configures App Center with the first secret given and starts the services not yet
-        /// started; a service only takes data once started.
+        /// Starts the services not yet started; a service only takes data once started.
         /// </summary>
         public static void Start(string appSecret, params Type[] services)
         {
@@ -48,7 +28,6 @@ namespace Microsoft.AppCenter
 
             lock (gate)
             {
-                AppSecret = AppSecret ?? appSecret;
                 foreach (var service in services)
                 {
                     if (!started.Contains(service))

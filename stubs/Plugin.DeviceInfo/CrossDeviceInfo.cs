@@ -47,21 +47,25 @@ namespace Plugin.DeviceInfo
     {
         const string IdFileName = "Plugin.DeviceInfo.id";
         readonly object gate = new object();
+        readonly string machineId = ReadLine("/etc/machine-id");
 
         /// <summary>
         /// The machine's id from /etc/machine-id, else a GUID made once and kept in
         /// Plugin.DeviceInfo.id in the app's data folder.
         /// </summary>
-        public string Id => ReadLine("/etc/machine-id") ?? StoredId();
+        public string Id => machineId ?? StoredId();
 
-        public string Model =>
+        /// <summary>
+        /// The machine's files are read once; they do not change while the app runs.
+        /// </summary>
+        public string Model { get; } =
             ReadLine("/sys/class/dmi/id/product_name")
             ?? ReadLine("/sys/firmware/devicetree/base/model")
             ?? Environment.MachineName;
 
         public string Version => RuntimeInformation.OSDescription;
 
-        public string Manufacturer =>
+        public string Manufacturer { get; } =
             ReadLine("/sys/class/dmi/id/sys_vendor")
             ?? "Unknown";
 

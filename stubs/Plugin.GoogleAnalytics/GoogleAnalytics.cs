@@ -1,7 +1,6 @@
 // Stands in for Plugin.GoogleAnalytics: an analytics service, so a plain stand-in whose tracker
-// records the screen views it is sent instead of posting them.
+// takes the screen views it is sent and posts them nowhere.
 using System;
-using System.Collections.Generic;
 
 namespace Plugin.GoogleAnalytics
 {
@@ -17,7 +16,7 @@ namespace Plugin.GoogleAnalytics
         public Tracker Tracker { get; private set; }
 
         /// <summary>
-        /// Builds the tracker from a copy of Config as it is now.
+        /// Builds the tracker once Config names a tracking id.
         /// </summary>
         public void InitTracker()
         {
@@ -26,13 +25,7 @@ namespace Plugin.GoogleAnalytics
                 throw new InvalidOperationException("Config.TrackingId must be set before InitTracker.");
             }
 
-            Tracker = new Tracker(new TrackerConfig
-            {
-                TrackingId = Config.TrackingId,
-                AppId = Config.AppId,
-                AppName = Config.AppName,
-                AppVersion = Config.AppVersion,
-            });
+            Tracker = new Tracker();
         }
     }
 
@@ -49,38 +42,8 @@ namespace Plugin.GoogleAnalytics
 
     public class Tracker
     {
-        readonly List<string> views = new List<string>();
-
-        public Tracker(TrackerConfig config)
-        {
-            Config = config;
-        }
-
-        /// <summary>
-        /// The settings the tracker was built with.
-        /// </summary>
-        public TrackerConfig Config { get; }
-
-        /// <summary>
-        /// The screen names sent so far, oldest first.
-        /// </summary>
-        public IReadOnlyList<string> SentViews
-        {
-            get
-            {
-                lock (views)
-                {
-                    return views.ToArray();
-                }
-            }
-        }
-
         public void SendView(string screenName)
         {
-            lock (views)
-            {
-                views.Add(screenName);
-            }
         }
     }
 }

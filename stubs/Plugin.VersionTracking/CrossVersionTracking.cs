@@ -39,7 +39,6 @@ namespace Plugin.VersionTracking
 
     sealed class SettingsVersionTracking : IVersionTracking
     {
-        const string VersionsKey = "VersionTracking.Versions";
         const string BuildsKey = "VersionTracking.Builds";
 
         public SettingsVersionTracking()
@@ -51,7 +50,6 @@ namespace Plugin.VersionTracking
             CurrentBuild = Math.Max(version.Revision, 0).ToString();
 
             IsFirstLaunchForBuild = Record(BuildsKey, CurrentBuild);
-            Record(VersionsKey, CurrentVersion);
         }
 
         public string CurrentVersion { get; }

@@ -16,7 +16,10 @@ namespace Xamvvm
             _canExecute = canExecute;
         }
 
-        public event EventHandler CanExecuteChanged;
+        /// <summary>
+        /// Never raised: no caller asks for CanExecute to be read again.
+        /// </summary>
+        public event EventHandler CanExecuteChanged { add { } remove { } }
 
         public bool CanExecute(object parameter)
         {
@@ -26,11 +29,6 @@ namespace Xamvvm
         public void Execute(object parameter)
         {
             _execute(parameter);
-        }
-
-        public void RaiseCanExecuteChanged()
-        {
-            CanExecuteChanged?.Invoke(this, EventArgs.Empty);
         }
     }
 
