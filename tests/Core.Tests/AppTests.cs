@@ -418,7 +418,7 @@ namespace Core.Tests
             await host.Command("tap Watch");
             Assert.Equal(new Uri("http://example.org/film"), host.Platform.OpenedUris.Last());
 
-            screen = await host.Command("push Ignored|No link|other=1");
+            await host.Command("push Ignored|No link|other=1");
             Assert.Null(host.Screen.Dialog);
         }
 

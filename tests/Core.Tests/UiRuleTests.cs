@@ -17,14 +17,12 @@ namespace Core.Tests
 
         public Task DisposeAsync() => Task.CompletedTask;
 
-        private static Content[] Contents(params Content[] contents) => contents;
-
         private static Content Item(string id, bool featured = false) => new OndemandVideo { ContentId = id, Title = id, IsFeatured = featured };
 
         [Fact]
         public void FeaturedItemsAndTheAdTakeWholeRowsAndTheOthersShareColumns()
         {
-            var section = new ContentCollectionViewModel(null, Contents(Item("f", true), Item("a"), Item("b"), Item("c")), 2,
+            var section = new ContentCollectionViewModel(null, new[] { Item("f", true), Item("a"), Item("b"), Item("c") }, 2,
                 new Advert { Type = AdType.Banner, Source = "admob", PlacementId = "slot", PlacementIndex = 2 });
 
             Assert.Equal(new[] { 1, 2, 1, 2 }, section.Items.Select(g => g.ColumnCount));
@@ -40,10 +38,10 @@ namespace Core.Tests
         [Fact]
         public void TheAdTypeDecidesTheAdItem()
         {
-            var none = new ContentCollectionViewModel(null, Contents(Item("a")), 2, new Advert { Type = AdType.NoAd });
+            var none = new ContentCollectionViewModel(null, new[] { Item("a") }, 2, new Advert { Type = AdType.NoAd });
             Assert.Equal(new[] { "a" }, none.Items.SelectMany(g => g).Select(i => i.ContentId));
 
-            var native = new ContentCollectionViewModel(null, Contents(Item("a")), 2, new Advert { Type = AdType.NativeBanner, PlacementIndex = 0 });
+            var native = new ContentCollectionViewModel(null, new[] { Item("a") }, 2, new Advert { Type = AdType.NativeBanner, PlacementIndex = 0 });
             var ad = native.Items[0].Single();
             Assert.True(ad.IsNativeBannerAd);
             Assert.False(ad.IsNativeAd || ad.IsBannerAd || ad.IsBannerMediumAd);
