@@ -66,12 +66,12 @@ namespace Ui.Droid
         {
             try
             { 
-                // Java allows this factory to be set once per process. A Java exception from the
-                // call yields false.
+                // Java allows this factory to be set once per process. A Java error or exception
+                // from the call, such as the Error a second call throws, yields false.
                 URL.SetURLStreamHandlerFactory(new QuasabexStreamUrlFactory());
                 return true;
             }
-            catch (Java.Lang.Exception) {
+            catch (Java.Lang.Throwable) {
                 return false; 
             }
         }

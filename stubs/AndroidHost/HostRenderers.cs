@@ -193,12 +193,12 @@ namespace QuasaBex.Stubs.AndroidHost
                     break;
                 case BannerAdControl banner:
                     // The ad networks have no ad to fill the slot with here.
-                    MessagingCenter.Send(banner, "ad_load_complete");
                     banner.HasAdLoaded = false;
+                    MessagingCenter.Send(banner, "ad_load_complete");
                     break;
                 case NativeAdControl native:
-                    MessagingCenter.Send(native, "ad_load_complete");
                     native.HasAdLoaded = false;
+                    MessagingCenter.Send(native, "ad_load_complete");
                     break;
             }
         }

@@ -45,7 +45,9 @@ namespace Ui.Droid.Advertising
                 return;
             }
 
-            // Only one ad is taken from the manager per load, even though it may hold more.
+            // Only one ad is taken from the manager per load, even though it may hold more. The
+            // ad of an earlier load is released first.
+            Destroy();
             _fbNative = _fbNativeAdsManager.NextNativeAd();
             _onAdLoadedAction?.Invoke(true);
         }

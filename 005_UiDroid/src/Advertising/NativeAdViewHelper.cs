@@ -218,6 +218,8 @@ namespace Ui.Droid.Advertising
                 _fbNativeAdsManager.Dispose();
                 _fbNativeAdsManager = null;
             }
+            _admobNativeExpressView?.Destroy();
+            _admobNativeExpressView = null;
 
             // Dropping the activity keeps it from being held after the ad is gone; the helper must
             // not be loaded again after this.

@@ -18,6 +18,8 @@ namespace Ui.Droid.PlatformService
 
         public void StartMedia(string mediaUrl, string mimeType, string ua, string title, string contentId)
         {
+            // A stream still bound from an earlier call is stopped and unbound first.
+            Stop();
             _contentId = contentId;
             var castServiceIntent = new Intent(CrossCurrentActivity.Current.Activity, typeof(StreamingPlayerService));
             castServiceIntent.PutExtra("url", mediaUrl);
@@ -45,9 +47,8 @@ namespace Ui.Droid.PlatformService
             try 
             {
                 _svcConn?.Stop();
-                // The service is unbound only while connected, because unbinding a connection that
-                // is not bound throws.
-                if (_svcConn != null && _svcConn.IsConnected)
+                // The binding stays until unbound, whether or not the service is connected now.
+                if (_svcConn != null)
                 {
                     CrossCurrentActivity.Current.Activity.UnbindService(_svcConn);
                 }

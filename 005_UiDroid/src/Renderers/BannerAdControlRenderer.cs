@@ -21,7 +21,7 @@ namespace Ui.Droid.Renderers
         }
 
         /// <summary>
-        /// Sends "ad_load_complete" before HasAdLoaded is updated, in the same order as
+        /// Updates HasAdLoaded before sending "ad_load_complete", in the same order as
         /// NativeAdControlRenderer. A result that arrives after the element is gone is dropped.
         /// </summary>
         private void OnAdLoaded(bool isSuccess)
@@ -30,8 +30,8 @@ namespace Ui.Droid.Renderers
             {
                 return;
             }
-            MessagingCenter.Send(Element, "ad_load_complete");
             Element.HasAdLoaded = isSuccess;
+            MessagingCenter.Send(Element, "ad_load_complete");
         }
 
         protected override void OnElementChanged(ElementChangedEventArgs<BannerAdControl> e)

@@ -91,7 +91,7 @@ namespace Ui.Droid.Renderers
             if (e.NewElement != null){
                 WebView webView = new WebView(_context);
                 webView.Settings.JavaScriptEnabled = true;
-                webView.Settings.AllowUniversalAccessFromFileURLs = true;
+                webView.Settings.AllowUniversalAccessFromFileURLs = false;
                 // The prepare script is held by the chrome client and runs only once the page
                 // reports 100% progress, because functions such as prepare() do not exist before
                 // the page has loaded.
@@ -120,6 +120,7 @@ namespace Ui.Droid.Renderers
 
         protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
+            base.OnElementPropertyChanged(sender, e);
             if (e.PropertyName == HybridWebView.MediaSourceProperty.PropertyName)
             {
                 // Later source changes go straight to the page, which has already loaded by this
@@ -192,10 +193,11 @@ namespace Ui.Droid.Renderers
         public override void OnProgressChanged(WebView view, int newProgress)
         {
             base.OnProgressChanged(view, newProgress);
-            if (newProgress == 100){
-                // Progress can report 100 more than once, so the accumulated script may run more
-                // than once.
+            if (newProgress == 100 && _javascript != null){
+                // Progress can report 100 more than once; the accumulated script runs only the
+                // first time, so a stale source is not prepared and played again.
                 view.EvaluateJavascript(_javascript, null);
+                _javascript = null;
             }
         }
     }

@@ -37,24 +37,22 @@ namespace Ui.Droid.Renderers
                 }
                 SetNativeControl(_nativeAdHelper.GetView(Control));
             }
-            // The message is sent before HasAdLoaded is updated, so listeners that read the flag
-            // at that moment still see its previous value.
-            MessagingCenter.Send(Element, "ad_load_complete");
+            // HasAdLoaded is updated before the message is sent, so listeners read the new value.
             Element.HasAdLoaded = isSuccess;
+            MessagingCenter.Send(Element, "ad_load_complete");
         }
 
         protected override void OnElementChanged(ElementChangedEventArgs<NativeAdControl> e)
         {
             base.OnElementChanged(e);
-            if (Control == null)
-            {
-                // The helper is created once, for the first element, using that element's ad
-                // settings.
-                _nativeAdHelper = new NativeAdViewHelper((Activity)_ctx, Element.AdSource, Element.PublisherId, Element.PlacementId, Element.IsBanner, OnAdLoaded);
-                _nativeAdHelper.LoadAd();
-            }
             if (e.OldElement != null){
                 _nativeAdHelper.Destroy();
+            }
+            if (e.NewElement != null)
+            {
+                // A helper is created for each element, using that element's ad settings.
+                _nativeAdHelper = new NativeAdViewHelper((Activity)_ctx, Element.AdSource, Element.PublisherId, Element.PlacementId, Element.IsBanner, OnAdLoaded);
+                _nativeAdHelper.LoadAd();
             }
         }
 

@@ -21,11 +21,6 @@ namespace Ui.Droid.Services
             _onStatusChanged = onStatusChanged;
         }
 
-        public bool IsConnected
-        {
-            get { return _service != null; }
-        }
-
         /// <summary>
         /// A connection stopped before the service came up does not start playback.
         /// </summary>

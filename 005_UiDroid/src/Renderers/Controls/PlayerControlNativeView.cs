@@ -149,10 +149,11 @@ namespace Ui.Droid.Renderers.Controls
             if (!string.IsNullOrEmpty(_formElement.CoverArtImageUrl))
             {
                 ImageViewAsync iva = new ImageViewAsync(_ctx);
+                // The image loads asynchronously, so the artwork is taken once the load succeeds.
                 ImageService.Instance.LoadUrl(_formElement.CoverArtImageUrl)
+                                    .Success(() => _playerView.Post(() => _playerView.DefaultArtwork = iva.Drawable))
                                     .Into(iva);
                 _playerView.UseArtwork = true;
-                _playerView.DefaultArtwork = iva.Drawable;
             }
         }
 
@@ -219,6 +220,8 @@ namespace Ui.Droid.Renderers.Controls
                 if (_playerView != null)
                 {
                     _playerView.Player = _player;
+                    // ReleasePlayer hid the surface; the new player shows on it again.
+                    _playerView.VideoSurfaceView.Visibility = ViewStates.Visible;
                     _playerView.RequestFocus();
                 }
             }
@@ -244,11 +247,11 @@ namespace Ui.Droid.Renderers.Controls
 
             var mediaSource = BuildMediaSource(uri, _formElement.MimeType, _formElement.PlayerUserAgent, _formElement.PlayerRequestHeaders);
 
-            if(_formElement.ContentType == PlayerControl.ContentTypeOptions.OndemandVideo ||
-                _formElement.ContentType == PlayerControl.ContentTypeOptions.LiveVideo)
+            if(_formElement.ContentType == PlayerControl.ContentTypeOptions.OndemandVideo)
             {
                 // This restores the position that ReleasePlayer saved; it is set before Prepare,
-                // and Prepare is told not to reset the position.
+                // and Prepare is told not to reset the position. Live content starts at the live
+                // edge.
                 _player.SeekTo(_formElement.SeekPosition);
             }
 
