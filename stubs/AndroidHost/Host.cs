@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using Core.Ui;
 using Core.Ui.PlatformServices;
@@ -61,14 +62,15 @@ namespace QuasaBex.Stubs.AndroidHost
         }
 
         /// <summary>
-        /// Waits until the UI thread has nothing to do and no HTTP request is under way.
+        /// Waits until the UI thread has nothing to do, no HTTP request is under way and no work
+        /// waits for the thread pool (a response being read, a continuation of the app's).
         /// </summary>
         public async Task Idle()
         {
             var waited = Stopwatch.StartNew();
             while (waited.ElapsedMilliseconds < 15000)
             {
-                if (!Ui.HasWork && HostPlatform.ActiveRequests == 0 && Stopwatch.GetElapsedTime(Ui.LastWorkTicks).TotalMilliseconds > 150)
+                if (!Ui.HasWork && HostPlatform.ActiveRequests == 0 && ThreadPool.PendingWorkItemCount == 0 && Stopwatch.GetElapsedTime(Ui.LastWorkTicks).TotalMilliseconds > 150)
                 {
                     return;
                 }

@@ -49,7 +49,8 @@ namespace GoogleCast.Channels
 
         public ISender Sender => _sender;
 
-        public IEnumerable<MediaStatus> Status { get; private set; }
+        /// <summary>Empty while the receiver has no media session.</summary>
+        public IEnumerable<MediaStatus> Status { get; private set; } = new MediaStatus[0];
 
         public Task<MediaStatus> LoadAsync(MediaInformation media, bool autoPlay = true)
         {

@@ -195,6 +195,31 @@ namespace Core.Tests
             Assert.Contains($"player: playing {_api.BaseUrl}/media/live.m3u8", screen);
             Assert.Contains("Related", screen);
             Assert.Contains("LIVE | Corvale News 24", screen);
+
+            // The player keeps its cover art, like link and share link apart.
+            var player = new Core.Ui.Controls.PlayerControl { CoverArtImageUrl = "cover.png", LikeLinkUrl = "like", ShareLinkUrl = "share" };
+            Assert.Equal(("cover.png", "like", "share"), (player.CoverArtImageUrl, player.LikeLinkUrl, player.ShareLinkUrl));
+
+            await host.Command("back");
+            await EditData(data => data["related"].AsObject().Remove("tv-news"), async () =>
+            {
+                screen = await host.Command("tap Corvale News 24");
+                Assert.Contains("No catalog found", screen);
+            });
+
+            // An unreachable server is shown, not thrown.
+            await host.Command("back");
+            Environment.SetEnvironmentVariable("QUASABEX_SERVER_URL", "http://127.0.0.1:9");
+            try
+            {
+                AppService.InvalidateAppConfig();
+                Assert.Contains("Connection refused", await host.Command("tap Corvale One"));
+                Assert.Empty(host.Ui.Errors);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("QUASABEX_SERVER_URL", _api.BaseUrl);
+            }
         }
 
         [Fact]
@@ -263,6 +288,22 @@ namespace Core.Tests
             await host.Command("back");
             screen = await host.Command("tap Midnight Jazz");
             Assert.Contains("This stream is currently Offline..", screen);
+
+            // Without a connection the new channel waits with its play button, not a spinner.
+            await host.Command("back");
+            var connectivity = CrossConnectivity.Current;
+            CrossConnectivity.Current = new Offline();
+            try
+            {
+                screen = await host.Command("tap Talk Corvale");
+                Assert.Contains("dialog: Can't connect to server.", screen);
+                Assert.DoesNotContain("(working)", screen);
+                Assert.Contains("ic_play_round.png", screen);
+            }
+            finally
+            {
+                CrossConnectivity.Current = connectivity;
+            }
         }
 
         [Fact]
@@ -287,6 +328,16 @@ namespace Core.Tests
             try
             {
                 var host = await StartApp();
+                // Signed out, the receiver is launched with nothing loaded; stopping stops it.
+                await host.Command("tap Corvale One");
+                await host.Command("tap ic_cast.png");
+                Assert.Contains("Sign In Required", await host.Command("tap Living Room"));
+                await host.Command("tap Not Now");
+                await host.Command("tap ic_cast_connected.png");
+                Assert.Contains("ic_cast.png", await host.Command("tap Ok"));
+                Assert.Empty(host.Ui.Errors);
+
+                await host.Command("back");
                 await SignIn(host);
                 await host.Command("tap Corvale One");
                 var screen = await host.Command("tap ic_cast.png");

@@ -144,16 +144,16 @@ namespace Core.Ui.Cast
         public string ConnectedDeviceName { get; private set; }
 
         /// <summary>
-        /// Counts as stopped when there is no media status or the first status carries an idle
-        /// reason.
+        /// Counts as stopped when there is no media status, including an empty list, or the first
+        /// status carries an idle reason.
         /// </summary>
         private bool IsStopped
         {
             get
             {
                 var channel = _sender.GetChannel<IMediaChannel>();
-                var statuses = channel.Status;
-                return statuses == null || !string.IsNullOrEmpty(statuses.FirstOrDefault()?.IdleReason);
+                var status = channel.Status?.FirstOrDefault();
+                return status == null || !string.IsNullOrEmpty(status.IdleReason);
             }
         }
 

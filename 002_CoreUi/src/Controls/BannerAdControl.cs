@@ -62,6 +62,6 @@ namespace Core.Ui.Controls
         /// Two-way so the renderer can report a loaded ad back to the bound view model.
         /// </summary>
         public static readonly BindableProperty HasAdLoadedProperty =
-            BindableProperty.Create(nameof(HasAdLoaded), typeof(bool), typeof(PlayerControl), false, BindingMode.TwoWay);
+            BindableProperty.Create(nameof(HasAdLoaded), typeof(bool), typeof(BannerAdControl), false, BindingMode.TwoWay);
     }
 }

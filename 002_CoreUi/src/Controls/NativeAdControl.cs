@@ -17,21 +17,21 @@ namespace Core.Ui.Controls
            BindableProperty.Create(
                propertyName: "AdSource",
                returnType: typeof(string),
-               declaringType: typeof(BannerAdControl),
+               declaringType: typeof(NativeAdControl),
                defaultValue: "smaato", defaultBindingMode: BindingMode.OneWay);
 
         public static readonly BindableProperty PublisherIdProperty =
             BindableProperty.Create(
                 propertyName: "PublisherId",
                 returnType: typeof(string),
-                declaringType: typeof(BannerAdControl),
+                declaringType: typeof(NativeAdControl),
                 defaultValue: "", defaultBindingMode: BindingMode.OneWay);
 
         public static readonly BindableProperty PlacementIdProperty =
             BindableProperty.Create(
                 propertyName: "PlacementId",
                 returnType: typeof(string),
-                declaringType: typeof(BannerAdControl),
+                declaringType: typeof(NativeAdControl),
                 defaultValue: "", defaultBindingMode: BindingMode.OneWay);
 
         /// <summary>
@@ -41,7 +41,7 @@ namespace Core.Ui.Controls
             BindableProperty.Create(
                 propertyName: "IsBanner",
                 returnType: typeof(bool),
-                declaringType: typeof(bool),
+                declaringType: typeof(NativeAdControl),
                 defaultValue: false, defaultBindingMode: BindingMode.OneWay);
 
         /// <summary>
@@ -52,7 +52,7 @@ namespace Core.Ui.Controls
             BindableProperty.Create(
                 propertyName: "HasAdLoaded",
                 returnType: typeof(bool),
-                declaringType: typeof(PlayerControl),
+                declaringType: typeof(NativeAdControl),
                 defaultValue: false, defaultBindingMode: BindingMode.TwoWay);
 
         public bool HasAdLoaded

@@ -73,6 +73,22 @@ namespace Core.Ui.Controls
                 defaultValue: "",
                 defaultBindingMode: BindingMode.OneWay);
 
+        public static readonly BindableProperty LikeLinkUrlProperty =
+            BindableProperty.Create(
+                propertyName: "LikeLinkUrl",
+                returnType: typeof(string),
+                declaringType: typeof(PlayerControl),
+                defaultValue: "",
+                defaultBindingMode: BindingMode.OneWay);
+
+        public static readonly BindableProperty ShareLinkUrlProperty =
+            BindableProperty.Create(
+                propertyName: "ShareLinkUrl",
+                returnType: typeof(string),
+                declaringType: typeof(PlayerControl),
+                defaultValue: "",
+                defaultBindingMode: BindingMode.OneWay);
+
         /// <summary>
         /// OneWayToSource: the control writes its buffering state to the bound property. Changes
         /// made on the source side never reach the control.
@@ -353,13 +369,13 @@ namespace Core.Ui.Controls
         }
         public string LikeLinkUrl
         {
-            get { return (string)GetValue(CoverArtImageUrlProperty); }
-            set { SetValue(CoverArtImageUrlProperty, value); }
+            get { return (string)GetValue(LikeLinkUrlProperty); }
+            set { SetValue(LikeLinkUrlProperty, value); }
         }
         public string ShareLinkUrl
         {
-            get { return (string)GetValue(CoverArtImageUrlProperty); }
-            set { SetValue(CoverArtImageUrlProperty, value); }
+            get { return (string)GetValue(ShareLinkUrlProperty); }
+            set { SetValue(ShareLinkUrlProperty, value); }
         }
     }
 }

@@ -91,9 +91,8 @@ namespace Core.Ui.ViewModels
             // both use them.
             var reqParams = await CheckAndGetApiRequestParams();
 
-            // ContinueWith with an async lambda yields a Task<Task>. Awaiting t0 only waits for
-            // the outer task, so exceptions thrown inside the lambda after its first await are not
-            // seen by Task.WhenAll below.
+            // ContinueWith with an async lambda yields a Task<Task>; Unwrap makes t0 the inner
+            // task, so exceptions thrown inside the lambda reach Task.WhenAll below.
             Task t0 = _svcCat.GetMediaObject(_catalogItem.ContentId, reqParams)
                 .ContinueWith<Task>(
                     async st =>
@@ -149,7 +148,7 @@ namespace Core.Ui.ViewModels
                         // fresh data instead of replaying the failing entry.
                         _svcCat.DeleteCahcedMedia(_catalogItem.ContentId);
                     }
-                });
+                }).Unwrap();
             // Related content loads alongside the media; it is skipped once it has loaded.
             Task t1 = LoadRelatedCatalog(reqParams);
             try
@@ -168,6 +167,11 @@ namespace Core.Ui.ViewModels
                     // A socket failure is deferred to after the try, so the retry decision runs
                     // outside the exception handler.
                     flow = 1;
+                }
+                catch (Exception ex)
+                {
+                    // Any other failure of either request, such as an HTTP one, is shown too.
+                    PlayerError = ex.Message;
                 }
 
                 switch (flow)
@@ -228,7 +232,7 @@ namespace Core.Ui.ViewModels
                                        };
                     IsCatalogLoading = false;
                     _hasRelatedItemLoaded = true;
-                });
+                }).Unwrap();
         }
 
         public string PlayerError

@@ -140,6 +140,8 @@ namespace Core.Ui.ViewModels
                 }
                 else
                 {
+                    // Nothing starts, so the spinner gives way to the play button.
+                    IsWorking = false;
                     ShowNoInternetDialog();
                 }
             });
