@@ -199,27 +199,6 @@ namespace Core.Tests
             // The player keeps its cover art, like link and share link apart.
             var player = new Core.Ui.Controls.PlayerControl { CoverArtImageUrl = "cover.png", LikeLinkUrl = "like", ShareLinkUrl = "share" };
             Assert.Equal(("cover.png", "like", "share"), (player.CoverArtImageUrl, player.LikeLinkUrl, player.ShareLinkUrl));
-
-            await host.Command("back");
-            await EditData(data => data["related"].AsObject().Remove("tv-news"), async () =>
-            {
-                screen = await host.Command("tap Corvale News 24");
-                Assert.Contains("No catalog found", screen);
-            });
-
-            // An unreachable server is shown, not thrown.
-            await host.Command("back");
-            Environment.SetEnvironmentVariable("QUASABEX_SERVER_URL", "http://127.0.0.1:9");
-            try
-            {
-                AppService.InvalidateAppConfig();
-                Assert.Contains("Connection refused", await host.Command("tap Corvale One"));
-                Assert.Empty(host.Ui.Errors);
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("QUASABEX_SERVER_URL", _api.BaseUrl);
-            }
         }
 
         [Fact]

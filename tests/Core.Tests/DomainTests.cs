@@ -86,6 +86,7 @@ namespace Core.Tests
             Assert.True((await _catalogs.GetMediaObject("tv-one", Params)).IsFromCache);
 
             Assert.Equal(_api.BaseUrl + "/media/film.mp4", (await _catalogs.GetMediaObject("od-doc", Params)).MediaUrl);
+            // od-lecture posts a form with a Content-Type header among its request headers.
             Assert.Equal(_api.BaseUrl + "/media/lecture.m3u8", (await _catalogs.GetMediaObject("od-lecture", Params)).MediaUrl);
 
             var channel = await _catalogs.GetMediaObject("tv-news", Params);

@@ -1,4 +1,3 @@
-using System.ComponentModel;
 using Core.Domain.Attributes;
 using Core.Domain.Constants;
 using Core.Domain.Extensions;
@@ -6,30 +5,29 @@ using Core.Domain.Extensions;
 namespace Core.Domain.Models
 {
     /// <summary>
-    /// These labels use System.ComponentModel.Description, so GetDescription returns the member
-    /// name, such as "LiveVideo", not "Video - Live".
+    /// Labels are read through GetDescription, such as "Video - Live" for LiveVideo.
     /// </summary>
     public enum ContentMediaType
     {
-        [System.ComponentModel.Description("Video - Live")]
+        [Description("Video - Live")]
         LiveVideo,
 
-        [System.ComponentModel.Description("Radio")]
+        [Description("Radio")]
         LiveRadio,
 
-        [System.ComponentModel.Description("Video - Ondemand")]
+        [Description("Video - Ondemand")]
         Video,
 
-        [System.ComponentModel.Description("Video - Web")]
+        [Description("Video - Web")]
         WebVideo,
 
-        [System.ComponentModel.Description("Audio")]
+        [Description("Audio")]
         Audio,
 
-        [System.ComponentModel.Description("News")]
+        [Description("News")]
         News,
 
-        [System.ComponentModel.Description("Bundle")]
+        [Description("Bundle")]
         Bundle
     }
 }

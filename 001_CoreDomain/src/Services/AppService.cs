@@ -169,7 +169,7 @@ namespace Core.Domain.Services
                 if (response.IsSuccessStatusCode)
                 {
                     var configJson = await response.Content.ReadAsStringAsync();
-                    var etag = response.Headers.ETag.ToString();
+                    var etag = response.Headers.ETag?.ToString();
 
                     var serializerSettings = new JsonSerializerSettings
                     {

@@ -75,7 +75,7 @@ namespace Core.Domain.Services
             if (result.IsSuccessStatusCode)
             {
                 var response = await result.Content.ReadAsStringAsync();
-                var catalog = MapApiCatalogResponse(response, result.Headers.ETag.ToString(), type);
+                var catalog = MapApiCatalogResponse(response, result.Headers.ETag?.ToString(), type);
                     
                 _cacheCatalog.Set(catalogCacheKey , catalog);
                 return catalog;

@@ -71,7 +71,7 @@ namespace Core.Domain.Services
                 }
                 foreach (var k in _headers)
                 {
-                    client.DefaultRequestHeaders.Add(k.Key, k.Value);
+                    client.DefaultRequestHeaders.TryAddWithoutValidation(k.Key, k.Value);
 
                 }
                 Reset();
