@@ -141,20 +141,20 @@ namespace Core.Tests
         public async Task WithoutNetworkTheCatalogOffersARetry()
         {
             var host = await StartApp();
-            var connectivity = CrossConnectivity.Current;
-            CrossConnectivity.Current = new Offline();
             Environment.SetEnvironmentVariable("QUASABEX_SERVER_URL", "http://127.0.0.1:9");
             try
             {
-                AppService.InvalidateAppConfig();
-                await host.Command("menu");
-                var screen = await host.Command("tap Radio");
-                Assert.Contains("dialog: Can't connect to server. Please check your connection and try again. Please check your internet connection", screen);
-                Assert.Contains("[1] Retry", screen);
+                await Offline.While(async () =>
+                {
+                    AppService.InvalidateAppConfig();
+                    await host.Command("menu");
+                    var screen = await host.Command("tap Radio");
+                    Assert.Contains("dialog: Can't connect to server. Please check your connection and try again. Please check your internet connection", screen);
+                    Assert.Contains("[1] Retry", screen);
+                });
             }
             finally
             {
-                CrossConnectivity.Current = connectivity;
                 Environment.SetEnvironmentVariable("QUASABEX_SERVER_URL", _api.BaseUrl);
             }
         }
@@ -270,19 +270,13 @@ namespace Core.Tests
 
             // Without a connection the new channel waits with its play button, not a spinner.
             await host.Command("back");
-            var connectivity = CrossConnectivity.Current;
-            CrossConnectivity.Current = new Offline();
-            try
+            await Offline.While(async () =>
             {
                 screen = await host.Command("tap Talk Corvale");
                 Assert.Contains("dialog: Can't connect to server.", screen);
                 Assert.DoesNotContain("(working)", screen);
                 Assert.Contains("ic_play_round.png", screen);
-            }
-            finally
-            {
-                CrossConnectivity.Current = connectivity;
-            }
+            });
         }
 
         [Fact]
@@ -468,6 +462,23 @@ namespace Core.Tests
             public bool IsConnected => false;
 
             public System.Collections.Generic.IEnumerable<ConnectionType> ConnectionTypes => Enumerable.Empty<ConnectionType>();
+
+            /// <summary>
+            /// Runs the steps with the phone offline, then restores its connectivity.
+            /// </summary>
+            public static async Task While(Func<Task> steps)
+            {
+                var connectivity = CrossConnectivity.Current;
+                CrossConnectivity.Current = new Offline();
+                try
+                {
+                    await steps();
+                }
+                finally
+                {
+                    CrossConnectivity.Current = connectivity;
+                }
+            }
         }
     }
 }
