@@ -19,6 +19,6 @@ namespace Core.Domain
         /// <summary>
         /// Drops the cached media for one content id so the next lookup reads it again.
         /// </summary>
-        void DeleteCahcedMedia(string contentId);
+        void DeleteCachedMedia(string contentId);
     }
 }

@@ -20,7 +20,7 @@ namespace Core.Domain.Services
     /// <inheritdoc />
     public class AppService : IAppService
     {
-        private const string AdnroidAppSec = "YOUR_CLIENT_SECRET";
+        private const string AndroidAppSecret = "YOUR_CLIENT_SECRET";
         private const string AccTokenKey = "access_token"; 
         private const string AndroidAppTokenScope = "https://api.streaming.example/catalog.read offline_access";
         private readonly IAppConfRepository _repoConf;
@@ -100,7 +100,7 @@ namespace Core.Domain.Services
                                               {
                                                   Address = GetAppConfig().GetAbsoluteIdentityUrl("/connect/token"),
                                                   ClientId = clientId ?? AppConstants.AndroidAppClientId,
-                                                  ClientSecret = AdnroidAppSec
+                                                  ClientSecret = AndroidAppSecret
                                               });
 
             var response = await tokenClient.RequestTokenAsync("external_token",
@@ -265,7 +265,7 @@ namespace Core.Domain.Services
                                               {
                                                   Address = GetAppConfig().GetAbsoluteIdentityUrl("/connect/token"),
                                                   ClientId = AppConstants.AndroidAppClientId,
-                                                  ClientSecret = AdnroidAppSec
+                                                  ClientSecret = AndroidAppSecret
                                               });
 
             var response = await tokenClient.RequestRefreshTokenAsync(refreshToken);

@@ -190,7 +190,7 @@ namespace Core.Domain.Services
                                     
                             }
 
-                            string _mediaUrl = null;
+                            string mediaUrl = null;
                             if (httpReq.transform != null)
                             {
                                 var regExpr = new Regex(httpReq.transform.patternMatch);
@@ -201,14 +201,14 @@ namespace Core.Domain.Services
                                 {
                                     if (Uri.IsWellFormedUriString(linkGroup.Value, UriKind.Absolute))
                                     {
-                                        _mediaUrl = linkGroup.Value;
+                                        mediaUrl = linkGroup.Value;
                                     }
                                     else
                                     {
                                         var finalUrl = regExprPat.Replace(linkGroup.Value, httpReq.transform.replaceWith);
                                         if (Uri.IsWellFormedUriString(finalUrl, UriKind.Absolute))
                                         {
-                                            _mediaUrl = finalUrl;
+                                            mediaUrl = finalUrl;
                                         }
                                     }
                                 }
@@ -224,7 +224,7 @@ namespace Core.Domain.Services
                             }
 
                             //when url not given fallback
-                            if(_mediaUrl == null)
+                            if(mediaUrl == null)
                             {
                                 //FallBack
                                 StringContent content = new StringContent(JsonConvert.SerializeObject(postJson), Encoding.UTF8, "application/json");
@@ -239,7 +239,7 @@ namespace Core.Domain.Services
                                     {
                                         mediaObj.CastMediaUrl = res2.CastMediaUrl;
                                     }
-                                    _mediaUrl = res2.MediaUrl;
+                                    mediaUrl = res2.MediaUrl;
                                     mimeType = res2.MimeType;
                                 }
                                 else
@@ -248,9 +248,9 @@ namespace Core.Domain.Services
                                 }
                             }
 
-                            if (_mediaUrl != null)
+                            if (mediaUrl != null)
                             {
-                                mediaObj.MediaUrl = _mediaUrl;
+                                mediaObj.MediaUrl = mediaUrl;
                             }
                         }
                         else if (res.MediaUrlType == "ustream")
@@ -294,7 +294,7 @@ namespace Core.Domain.Services
         }
 
         /// <inheritdoc />
-        public void DeleteCahcedMedia(string contentId)
+        public void DeleteCachedMedia(string contentId)
         {
             var cacheKey = "media_" + contentId;
             _cacheMedia.Set(cacheKey, null);

@@ -146,7 +146,7 @@ namespace Core.Ui.ViewModels
 
                         // The cached media is removed on API failure, so the next Init fetches
                         // fresh data instead of replaying the failing entry.
-                        _svcCat.DeleteCahcedMedia(_catalogItem.ContentId);
+                        _svcCat.DeleteCachedMedia(_catalogItem.ContentId);
                     }
                 }).Unwrap();
             // Related content loads alongside the media; it is skipped once it has loaded.
@@ -333,7 +333,7 @@ namespace Core.Ui.ViewModels
                 // Goes negative after the retry is used; any value of 0 or less means no more
                 // retries.
                 _retryCount--;
-                _svcCat.DeleteCahcedMedia(_catalogItem.ContentId);
+                _svcCat.DeleteCachedMedia(_catalogItem.ContentId);
                 // Cleared before Init, which clears PlayerError and sets readiness again.
                 PlayerReady = false;
                 await Init(_catalogItem);
