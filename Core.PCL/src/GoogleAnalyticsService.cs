@@ -11,8 +11,7 @@ namespace Core.PCL
             GoogleAnalytics.Current.Config.TrackingId = "YOUR_TRACKING_ID";
             GoogleAnalytics.Current.Config.AppId = "com.example.quasabex";
             GoogleAnalytics.Current.Config.AppName = "com.example.quasabex";
-            var versionTracking = CrossVersionTracking.Current;
-            GoogleAnalytics.Current.Config.AppVersion = versionTracking.CurrentVersion;
+            GoogleAnalytics.Current.Config.AppVersion = CrossVersionTracking.Current.CurrentVersion;
             // Config values must all be set before InitTracker, which builds the tracker from
             // them; setting them afterwards would not affect it.
             GoogleAnalytics.Current.InitTracker();
