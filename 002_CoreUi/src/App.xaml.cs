@@ -104,8 +104,8 @@ namespace Core.Ui
             // id, the stored setting is cleared to null.
             Helpers.Settings.AppcenterInstallId = installIdGuid.HasValue ? installIdGuid.Value.ToString("D"): null;
 
-            string googleAdId = await DependencyService.Get<PlatformServices.IPlatformService>().RetriveGoogleAdId();
-            string webviewUserAgent = DependencyService.Get<PlatformServices.IPlatformService>().RetriveWebviewUserAgent();
+            string googleAdId = await DependencyService.Get<PlatformServices.IPlatformService>().RetrieveGoogleAdId();
+            string webviewUserAgent = DependencyService.Get<PlatformServices.IPlatformService>().RetrieveWebviewUserAgent();
 
             Helpers.Settings.GoogleAdvertisingId = googleAdId;
             Helpers.Settings.PlatformUserAgent = webviewUserAgent;
@@ -121,9 +121,9 @@ namespace Core.Ui
             {
                 if (CrossGeolocator.IsSupported)
                 {
-                    var locationPermSatatus = await CrossPermissions.Current.CheckPermissionStatusAsync(Permission.Location);
+                    var locationPermStatus = await CrossPermissions.Current.CheckPermissionStatusAsync(Permission.Location);
 
-                    if (locationPermSatatus != PermissionStatus.Granted)
+                    if (locationPermStatus != PermissionStatus.Granted)
                     {
                         // The prompt appears only when permission is not already granted. The
                         // system request follows only if the user agrees.
@@ -134,11 +134,11 @@ namespace Core.Ui
                             var permissions = await CrossPermissions.Current.RequestPermissionsAsync(Permission.Location);
                             // If the result has no Location entry, the earlier status is kept.
                             if (permissions.ContainsKey(Permission.Location))
-                                locationPermSatatus = permissions[Permission.Location];
+                                locationPermStatus = permissions[Permission.Location];
                         }
                     }
 
-                    if (locationPermSatatus == PermissionStatus.Granted)
+                    if (locationPermStatus == PermissionStatus.Granted)
                     {
                         Position position = await CrossGeolocator.Current.GetLastKnownLocationAsync();
                         if (position != null)

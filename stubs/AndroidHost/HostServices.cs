@@ -30,7 +30,7 @@ namespace QuasaBex.Stubs.AndroidHost
         /// <summary>
         /// The device's advertising id: made once and kept in the app's data folder.
         /// </summary>
-        public Task<string> RetriveGoogleAdId()
+        public Task<string> RetrieveGoogleAdId()
         {
             var path = Path.Combine(new Ui.Droid.PlatformService.FileHelper().GetAppDataDirectoryPath(), "advertising_id");
             if (!File.Exists(path))
@@ -40,7 +40,7 @@ namespace QuasaBex.Stubs.AndroidHost
             return Task.FromResult(File.ReadAllText(path));
         }
 
-        public string RetriveWebviewUserAgent() => "Mozilla/5.0 (Linux; Android 10; QuasaBex host) AppleWebKit/537.36 (KHTML, like Gecko) Mobile";
+        public string RetrieveWebviewUserAgent() => "Mozilla/5.0 (Linux; Android 10; QuasaBex host) AppleWebKit/537.36 (KHTML, like Gecko) Mobile";
 
         public string RetrieveDeviceCulture() => CultureInfo.CurrentCulture.DisplayName;
 

@@ -102,7 +102,7 @@ namespace Core.Tests
             Assert.Contains("dialog: Location Permission Sharing your location helps improve awareness of audience in local regions", screen);
             Assert.False(string.IsNullOrEmpty(Settings.AppcenterInstallId));
             Assert.False(string.IsNullOrEmpty(Settings.GoogleAdvertisingId));
-            Assert.Equal(host.Services.RetriveWebviewUserAgent(), Settings.PlatformUserAgent);
+            Assert.Equal(host.Services.RetrieveWebviewUserAgent(), Settings.PlatformUserAgent);
             Assert.Empty(host.Ui.Errors);
         }
 

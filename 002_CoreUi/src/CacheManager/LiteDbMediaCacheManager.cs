@@ -34,11 +34,11 @@ namespace Core.Ui.CacheManager
 
                     // The stored copy is saved with IsFromCache true, then the caller's object
                     // gets its old flag back.
-                    var memory = cacheObj.IsFromCache;
+                    var wasFromCache = cacheObj.IsFromCache;
                     cacheObj.IsFromCache = true;
                     var nId = Guid.NewGuid().ToString("N");
                     col.Insert(nId, obj);
-                    cacheObj.IsFromCache = memory;
+                    cacheObj.IsFromCache = wasFromCache;
                 }
             }
         }

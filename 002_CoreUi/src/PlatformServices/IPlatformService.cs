@@ -11,8 +11,8 @@ namespace Core.Ui.PlatformServices
         void DisableKeepScreenOn();
         void FacebookAppInvite(string appLink, string previewImage);
         void FacebookShare(string contentLink);
-        Task<string> RetriveGoogleAdId();
-        string RetriveWebviewUserAgent();
+        Task<string> RetrieveGoogleAdId();
+        string RetrieveWebviewUserAgent();
         string RetrieveDeviceCulture();
 		void Log(string msg);
     }

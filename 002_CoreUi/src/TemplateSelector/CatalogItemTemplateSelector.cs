@@ -27,41 +27,41 @@ namespace Core.Ui.TemplateSelector
         /// </summary>
         protected override DataTemplate OnSelectTemplate(object item, int columnIndex, BindableObject container)
         {
-            var sec = item as CatalogItemViewModel;
-            if (sec == null)
+            var catalogItem = item as CatalogItemViewModel;
+            if (catalogItem == null)
             {
                 return _tmplDefault;
             }
 
             // Native ads and native banner ads share one template.
-            if (sec.IsNativeAd || sec.IsNativeBannerAd)
+            if (catalogItem.IsNativeAd || catalogItem.IsNativeBannerAd)
             {
                 return _tmplNativeAd;
             }
 
-            if (sec.IsBannerAd)
+            if (catalogItem.IsBannerAd)
             {
                 return _tmplBannerAd;
             }
 
-            if (sec.IsBannerMediumAd)
+            if (catalogItem.IsBannerMediumAd)
             {
                 return _tmplMediumAd;
             }
 
             // Featured items use the live layout only for live video; every other featured type
             // uses the on-demand layout.
-            if (sec.IsFeatured)
+            if (catalogItem.IsFeatured)
             {
-                if (sec.ContentMediaType != ContentMediaType.LiveVideo)
+                if (catalogItem.ContentMediaType != ContentMediaType.LiveVideo)
                     return _tmplFeaturedOndemand;
                 return _tmplFeaturedLive;
             }
-            if (sec.ContentMediaType == ContentMediaType.Video)
+            if (catalogItem.ContentMediaType == ContentMediaType.Video)
             {
                 return _tmplOndemand;
             }
-            if (sec.ContentMediaType == ContentMediaType.Bundle)
+            if (catalogItem.ContentMediaType == ContentMediaType.Bundle)
             {
                 return _tmplBundle;
             }

@@ -20,23 +20,23 @@ namespace Core.Ui.TemplateSelector
         /// </summary>
         protected override DataTemplate OnSelectTemplate(object item, int columnIndex, BindableObject container)
         {
-            var sec = item as CatalogItemViewModel;
-            if (sec == null)
+            var catalogItem = item as CatalogItemViewModel;
+            if (catalogItem == null)
             {
                 return _tmplDefault;
             }
 
-            if (sec.IsNativeAd || sec.IsNativeBannerAd)
+            if (catalogItem.IsNativeAd || catalogItem.IsNativeBannerAd)
             {
                 return _tmplNativeAd;
             }
 
-            if (sec.IsBannerAd)
+            if (catalogItem.IsBannerAd)
             {
                 return _tmplBannerAd;
             }
 
-            if (sec.IsBannerMediumAd)
+            if (catalogItem.IsBannerMediumAd)
             {
                 return _tmplMediumAd;
             }

@@ -171,8 +171,8 @@ namespace Core.Ui.ViewModels
                     var apiRequestParams = await this.CheckAndGetApiRequestParams();
 
                     var catalog = await _svcCat.FetchCatalog(this.AppService.CurrentCatalogType, apiRequestParams);
-                    // Video on demand uses collection layout 1, live TV and radio use 2.
-                    var collectionViewModel = catalogType == CatalogType.Ondemand ? 1 : 2;
+                    // Video on demand lays its items out in one column, live TV and radio in two.
+                    var columns = catalogType == CatalogType.Ondemand ? 1 : 2;
 
                     // Cleared so a refresh does not keep sections from an earlier fetch.
                     _contentColCache.Clear();
@@ -182,7 +182,7 @@ namespace Core.Ui.ViewModels
                     // there is only one.
                     do
                     {
-                        var p = new ContentCollectionViewModel(this.CatalogItemSelectedCommand, catalog.ContentItems, collectionViewModel, catalog.CurrentPage.Ad)
+                        var p = new ContentCollectionViewModel(this.CatalogItemSelectedCommand, catalog.ContentItems, columns, catalog.CurrentPage.Ad)
                         {
                             Title = catalog.CurrentSectionName
                         };

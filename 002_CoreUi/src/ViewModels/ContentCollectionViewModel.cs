@@ -13,7 +13,7 @@ namespace Core.Ui.ViewModels
     /// </summary>
     public class ContentCollectionViewModel : ViewModelBase
     {
-        public ContentCollectionViewModel(ICommand itemSelectedCommand, Content[] contents, int columns, Advert adMediaId)
+        public ContentCollectionViewModel(ICommand itemSelectedCommand, Content[] contents, int columns, Advert advert)
         {
             ItemSelectedCommand = itemSelectedCommand;
             var items = contents.Select(c => new CatalogItemViewModel(itemSelectedCommand)
@@ -31,19 +31,19 @@ namespace Core.Ui.ViewModels
             }).ToList();
 
             CatalogItemViewModel adItem = null;
-            if (adMediaId != null && adMediaId.Type != AdType.NoAd)
+            if (advert != null && advert.Type != AdType.NoAd)
             {
                 adItem = new CatalogItemViewModel(null)
                 {
-                    IsBannerAd = adMediaId.Type == AdType.Banner,
-                    IsBannerMediumAd = adMediaId.Type == AdType.Medium,
-                    IsNativeAd = adMediaId.Type == AdType.Native,
-                    IsNativeBannerAd = adMediaId.Type == AdType.NativeBanner,
-                    AdSource = adMediaId.Source,
-                    PublisherId = adMediaId.PublisherId,
-                    PlacementId = adMediaId.PlacementId
+                    IsBannerAd = advert.Type == AdType.Banner,
+                    IsBannerMediumAd = advert.Type == AdType.Medium,
+                    IsNativeAd = advert.Type == AdType.Native,
+                    IsNativeBannerAd = advert.Type == AdType.NativeBanner,
+                    AdSource = advert.Source,
+                    PublisherId = advert.PublisherId,
+                    PlacementId = advert.PlacementId
                 };
-                items.Insert(adMediaId.PlacementIndex, adItem);
+                items.Insert(advert.PlacementIndex, adItem);
             }
 
             Items = new List<ItemGroup>();

@@ -91,9 +91,9 @@ namespace Core.Ui.ViewModels
             // both use them.
             var reqParams = await CheckAndGetApiRequestParams();
 
-            // ContinueWith with an async lambda yields a Task<Task>; Unwrap makes t0 the inner
-            // task, so exceptions thrown inside the lambda reach Task.WhenAll below.
-            Task t0 = _svcCat.GetMediaObject(_catalogItem.ContentId, reqParams)
+            // ContinueWith with an async lambda yields a Task<Task>; Unwrap makes mediaTask the
+            // inner task, so exceptions thrown inside the lambda reach Task.WhenAll below.
+            Task mediaTask = _svcCat.GetMediaObject(_catalogItem.ContentId, reqParams)
                 .ContinueWith<Task>(
                     async st =>
                 {
@@ -150,13 +150,13 @@ namespace Core.Ui.ViewModels
                     }
                 }).Unwrap();
             // Related content loads alongside the media; it is skipped once it has loaded.
-            Task t1 = LoadRelatedCatalog(reqParams);
+            Task relatedTask = LoadRelatedCatalog(reqParams);
             try
             {
                 int flow = 0;
                 try
                 {
-                    await Task.WhenAll(t0, t1);
+                    await Task.WhenAll(mediaTask, relatedTask);
                 }
                 catch (ApiException ex)
                 {
@@ -201,15 +201,15 @@ namespace Core.Ui.ViewModels
             }
 
             // Event name combines title and content id, e.g. "News-42" for title "News" and id 42.
-            var elemenName = Title + "-" + _catalogItem.ContentId;
+            var elementName = Title + "-" + _catalogItem.ContentId;
             Analytics.TrackEvent(
                 "Play Content",
                 new Dictionary<string, string>
                 {
                     { "Category", _catalogItem.ContentMediaType.GetDescription() },
-                    { "Title", elemenName }
+                    { "Title", elementName }
                 });
-            SendView(elemenName);
+            SendView(elementName);
         }
 
         private Task LoadRelatedCatalog(ApiRequestParameters reqParams)
@@ -226,7 +226,7 @@ namespace Core.Ui.ViewModels
                         CatalogItemSelectedCommand,
                         catalog.ContentItems,
                         columns: 2,
-                        adMediaId: catalog.CurrentPage.Ad)
+                        advert: catalog.CurrentPage.Ad)
                                        {
                                            Title = catalog.CurrentSectionName
                                        };

@@ -35,7 +35,7 @@ namespace Ui.Droid.PlatformService
             Utils.FacebookShare(CrossCurrentActivity.Current.Activity, contentLink);
         }
 
-        public async Task<string> RetriveGoogleAdId()
+        public async Task<string> RetrieveGoogleAdId()
         {
             try
             {
@@ -53,7 +53,7 @@ namespace Ui.Droid.PlatformService
             }
         }
 
-        public string RetriveWebviewUserAgent()
+        public string RetrieveWebviewUserAgent()
         {
             try
             {
