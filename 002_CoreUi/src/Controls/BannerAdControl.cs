@@ -39,7 +39,7 @@ namespace Core.Ui.Controls
 
         public bool HasAdLoaded
         {
-            get { return (bool)(object)GetValue(HasAdLoadedProperty); }
+            get { return (bool)GetValue(HasAdLoadedProperty); }
             set { SetValue(HasAdLoadedProperty, value); }
         }
         

@@ -52,7 +52,7 @@ namespace Core.Ui.Controls
             propertyName: "IsCasting",
             returnType: typeof(bool),
             declaringType: typeof(HybridWebView),
-            defaultValue: (bool)false);
+            defaultValue: false);
 
         public string Uri
         {

@@ -23,11 +23,9 @@ namespace Core.Ui.Repository
         {
             using (var database = new LiteDatabase(_dbPath))
             {
-                var ent = database.GetCollection<AppConfig>("appconfig")
+                return database.GetCollection<AppConfig>("appconfig")
                     .FindAll()
                     .FirstOrDefault();
-
-                return ent;
             }
         }
         /// <summary>

@@ -1,3 +1,4 @@
+using Core.Domain.Constants;
 using Core.Ui.ViewModels.Base;
 using Plugin.DeviceInfo;
 using Plugin.SecureStorage;
@@ -29,7 +30,7 @@ namespace Core.Ui.ViewModels
 
                 FileHelper.Delete(dbPath);
 
-                CrossSecureStorage.Current.DeleteKey("refresh_token");
+                CrossSecureStorage.Current.DeleteKey(AppConstants.RefreshTokenStoreKey);
 
                 await this.PopPagesToRootAsync();
 

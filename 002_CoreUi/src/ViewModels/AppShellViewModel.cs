@@ -14,7 +14,7 @@ namespace Core.Ui.ViewModels
         /// </summary>
         public void SetDetail<TPageModel>(Xamvvm.IBasePage<TPageModel> page) where TPageModel : class, Xamvvm.IBasePageModel
         {
-            var ap = ((Xamvvm.IBasePageModel)this).GetPageFromCache<AppShellViewModel>() as MasterDetailPage;
+            var ap = this.GetPageFromCache<AppShellViewModel>() as MasterDetailPage;
             ap.Detail = new NavigationPage(page as Page);
             ap.IsPresented = false;
         }
@@ -25,8 +25,8 @@ namespace Core.Ui.ViewModels
         /// </summary>
         public async Task Navigate<TPageModel>() where TPageModel : class, Xamvvm.IBasePageModel
         {
-            var ap = ((Xamvvm.IBasePageModel)this).GetPageFromCache<AppShellViewModel>() as MasterDetailPage;
-            var catalogPageModel = ((Xamvvm.IBasePageModel)this).GetPageFromCache<CatalogViewModel>().GetPageModel<CatalogViewModel>();
+            var ap = this.GetPageFromCache<AppShellViewModel>() as MasterDetailPage;
+            var catalogPageModel = this.GetPageFromCache<CatalogViewModel>().GetPageModel<CatalogViewModel>();
             await catalogPageModel.PushPageAsNewInstanceAsync<TPageModel>();
             ap.IsPresented = false;
 

@@ -14,6 +14,7 @@ using Plugin.Share;
 using Core.Ui.PlatformServices;
 using Core.Ui.Helpers;
 using Core.Domain;
+using Core.Domain.Constants;
 using Core.Domain.Models;
 using Core.Domain.Exceptions;
 using Acr.UserDialogs;
@@ -75,7 +76,7 @@ namespace Core.Ui.ViewModels.Base
         /// </summary>
         protected async Task<ApiRequestParameters> CheckAndGetApiRequestParams()
         {
-            if (CrossSecureStorage.Current.HasKey("refresh_token") && AppService.HasAccesstokenExpired())
+            if (CrossSecureStorage.Current.HasKey(AppConstants.RefreshTokenStoreKey) && AppService.HasAccesstokenExpired())
             {
                 await RefreshAccessToken();
             }
@@ -90,14 +91,14 @@ namespace Core.Ui.ViewModels.Base
         {
             try
             {
-                var r = await AppService.RefreshToken(CrossSecureStorage.Current.GetValue("refresh_token"));
+                var r = await AppService.RefreshToken(CrossSecureStorage.Current.GetValue(AppConstants.RefreshTokenStoreKey));
                 // The server returns a new refresh token, so the stored one is replaced each
                 // time.
-                CrossSecureStorage.Current.SetValue("refresh_token", r.RefreshToken);
+                CrossSecureStorage.Current.SetValue(AppConstants.RefreshTokenStoreKey, r.RefreshToken);
             }
             catch (RefreshTokenException)
             {
-                CrossSecureStorage.Current.DeleteKey("refresh_token");
+                CrossSecureStorage.Current.DeleteKey(AppConstants.RefreshTokenStoreKey);
                 await AppService.SignOut();
             }
 
@@ -206,7 +207,6 @@ namespace Core.Ui.ViewModels.Base
             {
                 // Video pages stop the radio first; audio pages leave it running and hand over to
                 // their own player.
-                RadioPlayerService.Stop();
                 RadioPlayerService.Stop();
 
                 await this.PushPageAsNewInstanceAsync<WebVideoPlayerViewModel>(async v =>
