@@ -155,7 +155,7 @@ namespace com.lanritia.garbelio.android.sdk
         static IntPtr id_ctor_Landroid_content_Context_Landroid_util_AttributeSet_I;
         // Metadata.xml XPath constructor reference: path="/api/package[@name='com.lanritia.garbelio.android.sdk']/class[@name='ADFView']/constructor[@name='ADFView' and count(parameter)=3 and parameter[1][@type='android.content.Context'] and parameter[2][@type='android.util.AttributeSet'] and parameter[3][@type='int']]"
         [Register (".ctor", "(Landroid/content/Context;Landroid/util/AttributeSet;I)V", "")]
-        public unsafe ADFView (global::Android.Content.Context context, global::Android.Util.IAttributeSet attrs, int paramInt) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        public unsafe ADFView (global::Android.Content.Context context, global::Android.Util.IAttributeSet attrs, int defStyleAttr) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // This is the three-argument inflation constructor. It returns early when a handle was
             // already set.
@@ -168,7 +168,7 @@ namespace com.lanritia.garbelio.android.sdk
                 JValue* __args = stackalloc JValue [3];
                 __args [0] = new JValue (context);
                 __args [1] = new JValue (attrs);
-                __args [2] = new JValue (paramInt);
+                __args [2] = new JValue (defStyleAttr);
                 // This is the path for managed subclasses. Creation is by the subclass type and
                 // the signature text.
                 if (GetType () != typeof (ADFView)) {
@@ -1010,11 +1010,11 @@ namespace com.lanritia.garbelio.android.sdk
                 JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "refreshAd", "()V"));
         }
 
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.lanritia.garbelio.android.sdk']/class[@name='ADFView']/field[@name='C']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.lanritia.garbelio.android.sdk']/class[@name='ADFView']/field[@name='c']"
         [Register ("c")]
         protected const int C = (int) 101;
 
-        // Metadata.xml XPath field reference: path="/api/package[@name='com.lanritia.garbelio.android.sdk']/class[@name='ADFView']/field[@name='D']"
+        // Metadata.xml XPath field reference: path="/api/package[@name='com.lanritia.garbelio.android.sdk']/class[@name='ADFView']/field[@name='d']"
         [Register ("d")]
         protected const int D = (int) 102;
 
