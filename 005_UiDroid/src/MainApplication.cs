@@ -18,8 +18,8 @@ namespace Ui.Droid
     public class MainApplication : MultiDexApplication, Application.IActivityLifecycleCallbacks
     {
 
-        public MainApplication(IntPtr handle, Android.Runtime.JniHandleOwnership transer)
-          : base(handle, transer)
+        public MainApplication(IntPtr handle, Android.Runtime.JniHandleOwnership transfer)
+          : base(handle, transfer)
         { 
 
         }

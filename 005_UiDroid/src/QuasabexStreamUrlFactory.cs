@@ -10,8 +10,8 @@ namespace Ui.Droid
     /// </summary>
     public class QuasabexStreamUrlFactory : Java.Lang.Object, IURLStreamHandlerFactory
     {
-        public QuasabexStreamUrlFactory(IntPtr handle, JniHandleOwnership transer)
-            : base(handle, transer)
+        public QuasabexStreamUrlFactory(IntPtr handle, JniHandleOwnership transfer)
+            : base(handle, transfer)
         {
         }
 

@@ -22,7 +22,7 @@ namespace Ui.Droid.Advertising
         private readonly Xamarin.Facebook.Ads.AdView _adFbView;
         private readonly PublisherAdView _dfpAdView;
 
-        public BannerAdHelper(Context context, string adSource, BannerAdControl.BannerAdSize adType, Action<bool> onAdLoadedAction, string publisherId, string placementId)
+        public BannerAdHelper(Context context, string adSource, BannerAdControl.BannerAdSize adSize, Action<bool> onAdLoadedAction, string publisherId, string placementId)
         {
             _adSource = adSource;
             _onAdLoadedAction = onAdLoadedAction;
@@ -41,7 +41,7 @@ namespace Ui.Droid.Advertising
                 _dfpAdView.AdListener = new AdmobBannerAdListener(_onAdLoadedAction);
                 _dfpAdView.AdUnitId = _placementId;
 
-                if (adType == BannerAdControl.BannerAdSize.Medium)
+                if (adSize == BannerAdControl.BannerAdSize.Medium)
                 {
                     _dfpAdView.SetAdSizes(Android.Gms.Ads.AdSize.MediumRectangle);
                 }
@@ -56,7 +56,7 @@ namespace Ui.Droid.Advertising
                     AdUnitId = _placementId,
                     LayoutParameters = new ViewGroup.LayoutParams(ViewGroup.LayoutParams.MatchParent,ViewGroup.LayoutParams.WrapContent)
                 };
-                if (adType == BannerAdControl.BannerAdSize.Medium)
+                if (adSize == BannerAdControl.BannerAdSize.Medium)
                 {
                     _admobView.AdSize = Android.Gms.Ads.AdSize.MediumRectangle;
                 }
@@ -72,17 +72,15 @@ namespace Ui.Droid.Advertising
 
             if (_adSource == "fb")
             {
-                var fbPlacementId = _placementId;
-
                 // Tablets get the 90-high banner and phones the 50-high one, unless a medium
                 // rectangle overrides it with 250.
                 var fbAdSizeType = Utils.IsTablet(context) ? Xamarin.Facebook.Ads.AdSize.BannerHeight90 : Xamarin.Facebook.Ads.AdSize.BannerHeight50;
-                if (adType == BannerAdControl.BannerAdSize.Medium)
+                if (adSize == BannerAdControl.BannerAdSize.Medium)
                 {
                     fbAdSizeType = Xamarin.Facebook.Ads.AdSize.RectangleHeight250;
                 }
 
-                     _adFbView = new Xamarin.Facebook.Ads.AdView(context, fbPlacementId, fbAdSizeType);
+                     _adFbView = new Xamarin.Facebook.Ads.AdView(context, _placementId, fbAdSizeType);
                     _adFbView.SetAdListener(new FbBannerAdListener(_onAdLoadedAction));
 
                 return;

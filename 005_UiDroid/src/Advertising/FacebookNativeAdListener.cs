@@ -22,7 +22,7 @@ namespace Ui.Droid.Advertising
         /// <summary>
         /// Needed by Xamarin so the runtime can wrap an existing Java instance.
         /// </summary>
-        public FacebookNativeAdListener(IntPtr handle, JniHandleOwnership transer) : base(handle, transer)
+        public FacebookNativeAdListener(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer)
         {
         }
 

@@ -83,14 +83,12 @@ namespace Ui.Droid.Advertising
 
         private void LoadFbNative()
         {
-            var fbPlacementId = _placementId;
-
             // The manager and listener are built once and reused, so repeat loads do not register
             // a second listener.
             if (_fbNativeAdsManager == null)
             {
                 // Asks the manager for up to 2 ads per load.
-                _fbNativeAdsManager = new NativeAdsManager(_context, fbPlacementId, 2);
+                _fbNativeAdsManager = new NativeAdsManager(_context, _placementId, 2);
                 _fbNativeListener = new FacebookNativeAdListener(_fbNativeAdsManager, _onAdLoadedAction);
                 _fbNativeAdsManager.SetListener(_fbNativeListener);
             }
@@ -173,26 +171,25 @@ namespace Ui.Droid.Advertising
 
                     if (_isBanner)
                     {
-                        // A width of -1 asks for full width; banners are 80 high and middle
-                        // placements 250.
-                        _admobNativeExpressView.AdSize = new Android.Gms.Ads.AdSize(-1, 80);
+                        // Full width; banners are 80 high and middle placements 250.
+                        _admobNativeExpressView.AdSize = new Android.Gms.Ads.AdSize(Android.Gms.Ads.AdSize.FullWidth, 80);
                         _admobNativeExpressView.AdUnitId = _context.GetString(Resource.String.admob_native_banner_ad_unit_id);
                     }
                     else
                     {
-                        _admobNativeExpressView.AdSize = new Android.Gms.Ads.AdSize(-1, 250);
+                        _admobNativeExpressView.AdSize = new Android.Gms.Ads.AdSize(Android.Gms.Ads.AdSize.FullWidth, 250);
                         _admobNativeExpressView.AdUnitId = _context.GetString(Resource.String.admob_native_middle_ad_unit_id);
                     }
                 }
 
-                var requestBuilder = new AdRequest.Builder()
+                var adRequest = new AdRequest.Builder()
                       .AddTestDevice("B3EEABB8EE11C2BE770B684D95219ECB")
                       .Build();
 
                 // A new listener is attached before each request, so the callback always reports
                 // the latest load.
                 _admobNativeExpressView.AdListener = new AdmobBannerAdListener(_onAdLoadedAction);
-                _admobNativeExpressView.LoadAd(requestBuilder);
+                _admobNativeExpressView.LoadAd(adRequest);
                 return;
             }
 

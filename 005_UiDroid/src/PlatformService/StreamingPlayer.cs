@@ -21,11 +21,11 @@ namespace Ui.Droid.PlatformService
             // A stream still bound from an earlier call is stopped and unbound first.
             Stop();
             _contentId = contentId;
-            var castServiceIntent = new Intent(CrossCurrentActivity.Current.Activity, typeof(StreamingPlayerService));
-            castServiceIntent.PutExtra("url", mediaUrl);
-            castServiceIntent.PutExtra("mimeType", mimeType);
-            castServiceIntent.PutExtra("title", title);
-            castServiceIntent.PutExtra("userAgent", ua);
+            var serviceIntent = new Intent(CrossCurrentActivity.Current.Activity, typeof(StreamingPlayerService));
+            serviceIntent.PutExtra("url", mediaUrl);
+            serviceIntent.PutExtra("mimeType", mimeType);
+            serviceIntent.PutExtra("title", title);
+            serviceIntent.PutExtra("userAgent", ua);
 
             // The callback runs when the service reports a change. A non-empty InternalError
             // raises SendError and then stops playback.
@@ -39,7 +39,7 @@ namespace Ui.Droid.PlatformService
                     SendStatusChanged?.Execute(null);
                 }
             });
-            CrossCurrentActivity.Current.Activity.BindService(castServiceIntent, _svcConn, Bind.AutoCreate);
+            CrossCurrentActivity.Current.Activity.BindService(serviceIntent, _svcConn, Bind.AutoCreate);
         }
 
         public void Stop()

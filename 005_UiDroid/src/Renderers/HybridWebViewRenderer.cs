@@ -85,7 +85,7 @@ namespace Ui.Droid.Renderers
                 // Removes the bridge before cleanup so the page can no longer call into the old
                 // element.
                 Control.RemoveJavascriptInterface("jsBridge");
-                ((HybridWebView)e.OldElement).Cleanup();
+                e.OldElement.Cleanup();
             }
 
             if (e.NewElement != null){
@@ -160,7 +160,7 @@ namespace Ui.Droid.Renderers
             _javascript += js;
         }
 
-        public override void OnShowCustomView(View paramView, ICustomViewCallback paramCustomViewCallback)
+        public override void OnShowCustomView(View view, ICustomViewCallback callback)
         {
             // A second show request while one is already active is treated as a toggle and hides
             // the current view.
@@ -169,14 +169,14 @@ namespace Ui.Droid.Renderers
                 OnHideCustomView();
                 return;
             }
-            _customView = paramView;
+            _customView = view;
             // The window state is saved before it changes, so OnHideCustomView can restore it
             // exactly.
             _originalSystemUiVisibility = _ctx.Window.DecorView.SystemUiVisibility;
             _originalOrientation = _ctx.RequestedOrientation;
             _ctx.RequestedOrientation = ScreenOrientation.Landscape;
-            _customViewCallback = paramCustomViewCallback;
-            ((FrameLayout)_ctx.Window.DecorView).AddView(_customView, new FrameLayout.LayoutParams(-1, -1));
+            _customViewCallback = callback;
+            ((FrameLayout)_ctx.Window.DecorView).AddView(_customView, new FrameLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent));
             _ctx.Window.DecorView.SystemUiVisibility = StatusBarVisibility.Hidden;
         }
 
