@@ -1,4 +1,4 @@
-// Stand-in for the Android host of the app (005's MainActivity on a phone): registers the
+// Stand-in for the Android host of the app (Ui.Droid's MainActivity on a phone): registers the
 // platform services, makes the App, starts it, and runs typed commands on its UI thread.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for the renderers' part of 005 (PlayerControlRenderer, HybridWebViewRenderer and the
+// Stand-in for the renderers' part of Ui.Droid (PlayerControlRenderer, HybridWebViewRenderer and the
 // ad renderers) and for the page lifecycle that the Android platform drives: pages are enabled,
 // appear and disappear as they come on and off the screen.
 using System;

@@ -1,4 +1,4 @@
-// Stand-ins for the app's Android platform services (005's PlatformService and StreamingPlayer):
+// Stand-ins for the app's Android platform services (Ui.Droid's PlatformService and StreamingPlayer):
 // the device's share dialogs, ids and log are printed or kept here; the streaming player opens
 // the stream over HTTP as the radio service would.
 using System;
