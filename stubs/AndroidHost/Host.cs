@@ -62,15 +62,21 @@ namespace QuasaBex.Stubs.AndroidHost
         }
 
         /// <summary>
-        /// Waits until the UI thread has nothing to do, no HTTP request is under way and no work
-        /// waits for the thread pool (a response being read, a continuation of the app's).
+        /// Waits until, for 150 ms on end, the UI thread has had nothing to do, no HTTP request has
+        /// been under way and no work has waited for the thread pool (a response being read, a
+        /// continuation of the app's).
         /// </summary>
         public async Task Idle()
         {
             var waited = Stopwatch.StartNew();
+            var quiet = Stopwatch.StartNew();
             while (waited.ElapsedMilliseconds < 15000)
             {
-                if (!Ui.HasWork && HostPlatform.ActiveRequests == 0 && ThreadPool.PendingWorkItemCount == 0 && Stopwatch.GetElapsedTime(Ui.LastWorkTicks).TotalMilliseconds > 150)
+                if (Ui.HasWork || HostPlatform.ActiveRequests != 0 || ThreadPool.PendingWorkItemCount != 0)
+                {
+                    quiet.Restart();
+                }
+                else if (quiet.ElapsedMilliseconds > 150 && Stopwatch.GetElapsedTime(Ui.LastWorkTicks).TotalMilliseconds > 150)
                 {
                     return;
                 }
