@@ -251,6 +251,20 @@ namespace Core.Tests
         }
 
         [Fact]
+        public async Task AFailingAudioStreamShowsItsMessageOnTheAudioPage()
+        {
+            var host = await StartApp();
+            await EditData(data => data["media"]["od-podcast"]["mediaUrl"] = "{self}/media/missing.mp3", async () =>
+            {
+                await host.Command("menu");
+                await host.Command("tap On-Demand");
+                await host.Command("tap Podcasts & Collections");
+                var screen = await host.Command("tap Corvale Stories");
+                Assert.Contains("This stream is currently Offline..", screen);
+            });
+        }
+
+        [Fact]
         public async Task RadioStartsStopsAndReportsAnOfflineStation()
         {
             var host = await StartApp();
